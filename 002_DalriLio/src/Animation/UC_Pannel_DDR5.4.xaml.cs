@@ -1,0 +1,460 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System.Windows.Media;
+using System.Windows.Threading;
+using System.Linq;
+
+namespace DalriLio.Animation
+{
+    /// <summary>
+    /// Interaction logic for DRAM Panel
+    /// </summary>
+    public partial class UC_Pannel_DDR5 : System.Windows.Controls.UserControl
+    {
+        #region Method
+        /// <summary>
+        /// Picks the storyboards or the mirror transform for a mode's direction. This has to run
+        /// before SetAnimax for rainbow_1, rainbow_3 and count_down, because SetAnimax only sets
+        /// the speed of what was loaded here.
+        /// </summary>
+        public void SetDirection(string _mode, int _Direction)
+        {
+            // A centre origin makes a horizontal flip mirror each LED in place instead of around
+            // its corner.
+            Point point = new Point(0.5, 0.5);
+
+            //Rainbow
+            if (_mode == "rainbow_1")
+            {
+                switch (_Direction)
+                {
+                    // Any value other than 2, including 0, picks the reverse rainbow.
+                    default:
+                        Rainbow_reverse.Visibility = Visibility.Visible;
+                        aStoryboard[0] = TryFindResource("Rainbow_reserve") as Storyboard;
+                        break;
+                    case 2:
+                        Rainbow.Visibility = Visibility.Visible;
+                        aStoryboard[0] = TryFindResource("Rainbow") as Storyboard;
+                        break;
+                }
+            }
+            //Spcetrum
+            else if (_mode == "rainbow_3")
+            {
+                switch (_Direction)
+                {
+                    // Any direction other than 2 falls back to the reverse spectrum, as with
+                    // rainbow.
+                    default:
+                        Spectrum_reverse.Visibility = Visibility.Visible;
+                        aStoryboard[0] = TryFindResource("Spectrum_slot1_reverse") as Storyboard;
+                        aStoryboard[1] = TryFindResource("Spectrum_slot2_reverse") as Storyboard;
+                        aStoryboard[2] = TryFindResource("Spectrum_slot3_reverse") as Storyboard;
+                        aStoryboard[3] = TryFindResource("Spectrum_slot4_reverse") as Storyboard;
+                        break;
+                    case 2:
+                        Spectrum.Visibility = Visibility.Visible;
+                        aStoryboard[0] = TryFindResource("Spectrum_slot1") as Storyboard;
+                        aStoryboard[1] = TryFindResource("Spectrum_slot2") as Storyboard;
+                        aStoryboard[2] = TryFindResource("Spectrum_slot3") as Storyboard;
+                        aStoryboard[3] = TryFindResource("Spectrum_slot4") as Storyboard;
+                        break;
+                }
+            }
+            //Firework
+            else if (_mode == "firework")
+            {
+                Firework_slot1_led.RenderTransformOrigin = point;
+                Firework_slot2_led.RenderTransformOrigin = point;
+                Firework_slot3_led.RenderTransformOrigin = point;
+                Firework_slot4_led.RenderTransformOrigin = point;
+
+                // A direction other than 1 or 2 leaves ScaleX at 1, so the firework is not
+                // mirrored.
+                ScaleTransform _st = new ScaleTransform();
+                TransformGroup _tg = new TransformGroup();
+                switch (_Direction)
+                {
+                    case 1:
+                        _st.ScaleX = 1.0;
+                        _st.ScaleY = 1.0;
+                        break;
+                    case 2:
+                        _st.ScaleX = -1.0;
+                        _st.ScaleY = 1.0;
+                        break;
+                }
+                // One transform group is shared by all four LEDs, so they always flip together.
+                _tg.Children.Add(_st);
+                Firework_slot1_led.RenderTransform = _tg;
+                Firework_slot2_led.RenderTransform = _tg;
+                Firework_slot3_led.RenderTransform = _tg;
+                Firework_slot4_led.RenderTransform = _tg;
+            }
+            //Flame
+            else if (_mode == "flame")
+            {
+                Flame_slot1_bg_led.RenderTransformOrigin = point;
+                Flame_slot2_bg_led.RenderTransformOrigin = point;
+                Flame_slot3_bg_led.RenderTransformOrigin = point;
+                Flame_slot4_bg_led.RenderTransformOrigin = point;
+                Flame_slot1_bg.RenderTransformOrigin = point;
+                Flame_slot2_bg.RenderTransformOrigin = point;
+                Flame_slot3_bg.RenderTransformOrigin = point;
+                Flame_slot4_bg.RenderTransformOrigin = point;
+                Flame_slot1_led.RenderTransformOrigin = point;
+                Flame_slot2_led.RenderTransformOrigin = point;
+                Flame_slot3_led.RenderTransformOrigin = point;
+                Flame_slot4_led.RenderTransformOrigin = point;
+
+                ScaleTransform _st = new ScaleTransform();
+                TransformGroup _tg = new TransformGroup();
+                switch (_Direction)
+                {
+                    case 1:
+                        _st.ScaleX = 1.0;
+                        _st.ScaleY = 1.0;
+                        break;
+                    case 2:
+                        _st.ScaleX = -1.0;
+                        _st.ScaleY = 1.0;
+                        break;
+                }
+                // All twelve flame layers share this one group, so the background and the LED
+                // shapes stay mirrored alike.
+                _tg.Children.Add(_st);
+
+                Flame_slot1_bg_led.RenderTransform = _tg;
+                Flame_slot2_bg_led.RenderTransform = _tg;
+                Flame_slot3_bg_led.RenderTransform = _tg;
+                Flame_slot4_bg_led.RenderTransform = _tg;
+                Flame_slot1_bg.RenderTransform = _tg;
+                Flame_slot2_bg.RenderTransform = _tg;
+                Flame_slot3_bg.RenderTransform = _tg;
+                Flame_slot4_bg.RenderTransform = _tg;
+                Flame_slot1_led.RenderTransform = _tg;
+                Flame_slot2_led.RenderTransform = _tg;
+                Flame_slot3_led.RenderTransform = _tg;
+                Flame_slot4_led.RenderTransform = _tg;
+            }
+            //Countdown
+            else if (_mode == "count_down")
+            {
+                // Only directions 1 and 2 load a storyboard. Any other value leaves the slot 0
+                // storyboard as it was for SetAnimax.
+                switch (_Direction)
+                {
+                    case 1:
+                        aStoryboard[0] = TryFindResource("Countdown_10round") as Storyboard;
+                        // Completed is added each time a direction is set. Calling this again on
+                        // the same resource adds the handler again.
+                        aStoryboard[0].Completed += StoryboardCompleted;
+                        break;
+                    case 2:
+                        aStoryboard[0] = TryFindResource("Countdown_10round_reserve") as Storyboard;
+                        aStoryboard[0].Completed += StoryboardCompleted;
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// Loads the storyboards for a mode, sets their speed, and for some modes starts them. A
+        /// SpeedRatio of 1 is normal pace, and SpeedRatio must be above zero.
+        /// </summary>
+        public void SetAnimax(string _mode, double _speed)
+        {
+            switch (_mode)
+            {
+                case "rainbow_1":
+                    // Assumes SetDirection already filled slot 0. Otherwise this dereferences
+                    // null.
+                    aStoryboard[0].SpeedRatio = _speed;
+                    break;
+                case "rainbow_2":
+                    aStoryboard[0] = TryFindResource("Prism_slot1") as Storyboard;
+                    aStoryboard[1] = TryFindResource("Prism_slot2") as Storyboard;
+                    aStoryboard[2] = TryFindResource("Prism_slot3") as Storyboard;
+                    aStoryboard[3] = TryFindResource("Prism_slot4") as Storyboard;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+                    break;
+                case "rainbow_3":
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+                    break;
+                case "slide":
+                    // The slot storyboards for slide, running and comet come from SetLEDLength.
+                    // They are only sped up here, and SetIRDelay begins them later.
+                    SetLEDLength();
+                    aStoryboard[0].Completed += StoryboardCompleted_0;
+                    aStoryboard[1].Completed += StoryboardCompleted_1;
+                    aStoryboard[2].Completed += StoryboardCompleted_2;
+                    aStoryboard[3].Completed += StoryboardCompleted_3;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+                    break;
+                case "running":
+                    SetLEDLength();
+                    aStoryboard[0].Completed += StoryboardCompleted_0;
+                    aStoryboard[1].Completed += StoryboardCompleted_1;
+                    aStoryboard[2].Completed += StoryboardCompleted_2;
+                    aStoryboard[3].Completed += StoryboardCompleted_3;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+                    break;
+                case "comet":
+                    SetLEDLength();
+                    aStoryboard[0].Completed += StoryboardCompleted_0;
+                    aStoryboard[1].Completed += StoryboardCompleted_1;
+                    aStoryboard[2].Completed += StoryboardCompleted_2;
+                    aStoryboard[3].Completed += StoryboardCompleted_3;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+                    break;
+                case "rain":
+                    aStoryboard[0] = TryFindResource("Rain_slot1_reverse") as Storyboard;
+                    aStoryboard[1] = TryFindResource("Rain_slot2_reverse") as Storyboard;
+                    aStoryboard[2] = TryFindResource("Rain_slot3_reverse") as Storyboard;
+                    aStoryboard[3] = TryFindResource("Rain_slot4_reverse") as Storyboard;
+
+                    aStoryboard[0].Completed += StoryboardCompleted_0;
+                    aStoryboard[1].Completed += StoryboardCompleted_1;
+                    aStoryboard[2].Completed += StoryboardCompleted_2;
+                    aStoryboard[3].Completed += StoryboardCompleted_3;
+
+                    // Each slot gets a slightly different speed so the four rain columns drift out
+                    // of step. With a speed of 1.0 the slots run at 0.98, 1.1, 0.95 and 1.0.
+                    aStoryboard[0].SpeedRatio = _speed - 0.02;
+                    aStoryboard[1].SpeedRatio = _speed + 0.1;
+                    aStoryboard[2].SpeedRatio = _speed - 0.05;
+                    aStoryboard[3].SpeedRatio = _speed;
+
+                    aStoryboard[0].Begin();
+                    aStoryboard[1].Begin();
+                    aStoryboard[2].Begin();
+                    aStoryboard[3].Begin();
+                    break;
+                case "firework":
+                    aStoryboard[0] = TryFindResource("Firework_slot1_10round") as Storyboard;
+                    aStoryboard[1] = TryFindResource("Firework_slot2_10round") as Storyboard;
+                    aStoryboard[2] = TryFindResource("Firework_slot3_10round") as Storyboard;
+                    aStoryboard[3] = TryFindResource("Firework_slot4_10round") as Storyboard;
+
+                    aStoryboard[0].Completed += StoryboardCompleted_0;
+                    aStoryboard[1].Completed += StoryboardCompleted_1;
+                    aStoryboard[2].Completed += StoryboardCompleted_2;
+                    aStoryboard[3].Completed += StoryboardCompleted_3;
+
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+
+                    aStoryboard[0].Begin();
+                    aStoryboard[1].Begin();
+                    aStoryboard[2].Begin();
+                    aStoryboard[3].Begin();
+                    break;
+                case "breath":
+                    // Breath starts only when Option is ctrl_color or independence. Any other
+                    // option leaves it idle.
+                    if (Option == "ctrl_color")
+                    {
+                        aStoryboard[0] = TryFindResource("Breath_10round") as Storyboard;
+                        aStoryboard[0].Completed += StoryboardCompleted;
+                        aStoryboard[0].SpeedRatio = _speed;
+                        aStoryboard[0].Begin();
+                    }
+                    else if (Option == "independence")
+                    {
+                        aStoryboard[0] = TryFindResource("Breath_12led") as Storyboard;
+                        aStoryboard[0].Completed += StoryboardCompleted;
+                        aStoryboard[0].SpeedRatio = _speed;
+                        aStoryboard[0].Begin();
+                    }
+                    break;
+                case "dynamic_color":
+                    aStoryboard[0] = TryFindResource("Dynamic_10round") as Storyboard;
+                    aStoryboard[0].Completed += StoryboardCompleted;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[0].Begin();
+                    break;
+                case "cross":
+                    // Cross uses a single storyboard from SetLEDLength and starts it without the
+                    // stagger timer.
+                    SetLEDLength();
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[0].Begin();
+                    break;
+                case "flame":
+                    aStoryboard[0] = TryFindResource("Flame") as Storyboard;
+                    aStoryboard[0].Completed += StoryboardCompleted;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[0].Begin();
+                    break;
+                case "electric_current":
+                    aStoryboard[0] = TryFindResource("Voltage_10round") as Storyboard;
+                    aStoryboard[0].Completed += StoryboardCompleted;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[0].Begin();
+                    break;
+                case "count_down":
+                    // The countdown storyboard and its Completed handler come from SetDirection.
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[0].Begin();
+                    break;
+                case "ecg":
+                    // The ECG slots are only loaded here. SetIRDelay colours them and the timer
+                    // begins them.
+                    aStoryboard[0] = TryFindResource("Rhythm_slot1") as Storyboard;
+                    aStoryboard[1] = TryFindResource("Rhythm_slot2") as Storyboard;
+                    aStoryboard[2] = TryFindResource("Rhythm_slot3") as Storyboard;
+                    aStoryboard[3] = TryFindResource("Rhythm_slot4") as Storyboard;
+                    aStoryboard[0].Completed += StoryboardCompleted_0;
+                    aStoryboard[1].Completed += StoryboardCompleted_1;
+                    aStoryboard[2].Completed += StoryboardCompleted_2;
+                    aStoryboard[3].Completed += StoryboardCompleted_3;
+                    aStoryboard[0].SpeedRatio = _speed;
+                    aStoryboard[1].SpeedRatio = _speed;
+                    aStoryboard[2].SpeedRatio = _speed;
+                    aStoryboard[3].SpeedRatio = _speed;
+                    break;
+            }
+        }
+        /// <summary>
+        /// Arms the stagger timer that starts the four slot storyboards one by one. It resets
+        /// tempInteval and startCount first, so a mode with no case here starts the timer at a zero
+        /// interval with the count at zero.
+        /// </summary>
+        private void SetIRDelay(string _Mode, int _delayTime, int _speedValue)
+        {
+            tempInteval = 0;
+            startCount = 0;
+            switch (_Mode)
+            {
+                case "rainbow_2":
+                    // This uses the delayTime field, not _delayTime. A delay of 3 gives 150 ms
+                    // between slots.
+                    tempInteval = (delayTime * 50);
+                    break;
+                case "rainbow_3":
+                    // Only delays of 4 or 3 give a stagger, at 16 ms and 6 ms. Any other value
+                    // gives 0 ms, so the slots start on back-to-back ticks.
+                    tempInteval = delayTime == 4 ? (delayTime * 4) : (delayTime == 3 ? (delayTime * 2) : 0);
+                    break;
+                case "slide":
+                    // A delay of 1 starts all four slots at once, from slot 4 down, and skips the
+                    // timer.
+                    if (_delayTime == 1)
+                    {
+                        aStoryboard[3].Begin(); aStoryboard[2].Begin(); aStoryboard[1].Begin(); aStoryboard[0].Begin();
+                        return;
+                    }
+                    // Slide steps 6 ms per delay unit, so a delay of 5 gives 30 ms.
+                    tempInteval = _delayTime * 6;
+                    break;
+                case "ecg":
+                    // A delay of 2 means no gap. Otherwise each step adds 5 ms, so a delay of 3
+                    // gives 15 ms.
+                    tempInteval = _delayTime == 2 ? 0 : _delayTime * 5;
+                    // Each slot's LED takes its colour from color_table at its own round index.
+                    // The first three entries of that row are used as R, G and B, and each must
+                    // fit in a byte or Convert.ToByte throws.
+                    Rhythm_slot1_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_0).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_0).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_0).ElementAt(2))));
+                    Rhythm_slot2_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_1).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_1).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_1).ElementAt(2))));
+                    Rhythm_slot3_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_2).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_2).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_2).ElementAt(2))));
+                    Rhythm_slot4_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_3).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_3).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_3).ElementAt(2))));
+                    break;
+                case "running":
+                    // A delay of 0 starts every slot together and returns before the timer is
+                    // armed.
+                    if (_delayTime == 0)
+                    {
+                        aStoryboard[3].Begin(); aStoryboard[2].Begin(); aStoryboard[1].Begin(); aStoryboard[0].Begin();
+                        return;
+                    }
+                    // The wait grows with the delay setting and shrinks as the speed rises. With a
+                    // delay of 2 and a speed of 100, it is 2*10 + (120-100)*10 = 220 ms. This
+                    // reads the speedValue field, not the _speedValue parameter. Slot 4 starts at
+                    // once and startCount becomes 1, so the timer only has to start the other
+                    // three.
+                    tempInteval = ((_delayTime) * 10) + ((120 - speedValue) * 10); aStoryboard[3].Begin(); startCount = 1; break;
+                case "comet":
+                    if (_delayTime == 0)
+                    {
+                        aStoryboard[3].Begin(); aStoryboard[2].Begin(); aStoryboard[1].Begin(); aStoryboard[0].Begin();
+                        return;
+                    }
+                    // Same timing as running: slot 4 starts now, and the timer starts the other
+                    // three slots after ((delay*10) + (120-speed)*10) ms each.
+                    startCount = 1; aStoryboard[3].Begin(); tempInteval = ((_delayTime) * 10) + ((120 - speedValue) * 10); break;
+                default: break;
+            }
+            _timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInteval);
+            _timerAnimax.Start();
+        }
+        private void _timerAnimax_Tick(object sender, EventArgs e)
+        {
+            // If any slot has no storyboard, the tick returns before startCount moves. The timer
+            // keeps firing until all four are set, so one-storyboard modes never advance here.
+            for (int i = 0; i < 4; i++)
+            {
+                if (aStoryboard[i] == null)
+                    return;
+            }
+
+            // Each tick begins one slot, picked by startCount. Running, slide and comet go from
+            // slot 4 down to slot 1. Every other mode goes from slot 1 up to slot 4.
+            switch (Mode)
+            {
+                case "rainbow_2":
+                    if (startCount == 0) { aStoryboard[0].Begin(); break; }
+                    if (startCount == 1) { aStoryboard[1].Begin(); break; }
+                    if (startCount == 2) { aStoryboard[2].Begin(); break; }
+                    if (startCount == 3) { aStoryboard[3].Begin(); break; }
+                    break;
+                case "running":
+                    if (startCount == 0) { aStoryboard[3].Begin(); break; }
+                    if (startCount == 1) { aStoryboard[2].Begin(); break; }
+                    if (startCount == 2) { aStoryboard[1].Begin(); break; }
+                    if (startCount == 3) { aStoryboard[0].Begin(); break; } break;
+                case "slide":
+                    if (startCount == 0) { aStoryboard[3].Begin(); break; }
+                    if (startCount == 1) { aStoryboard[2].Begin(); break; }
+                    if (startCount == 2) { aStoryboard[1].Begin(); break; }
+                    if (startCount == 3) { aStoryboard[0].Begin(); break; } break;
+                case "comet":
+                    if (startCount == 0) { aStoryboard[3].Begin(); break; }
+                    if (startCount == 1) { aStoryboard[2].Begin(); break; }
+                    if (startCount == 2) { aStoryboard[1].Begin(); break; }
+                    if (startCount == 3) { aStoryboard[0].Begin(); break; } break;
+                default:
+                    if (startCount == 0) { aStoryboard[0].Begin(); break; }
+                    if (startCount == 1) { aStoryboard[1].Begin(); break; }
+                    if (startCount == 2) { aStoryboard[2].Begin(); break; }
+                    if (startCount == 3) { aStoryboard[3].Begin(); break; }
+                    break;
+            }
+
+            // After the fourth Begin the timer stops. Running and comet enter with startCount
+            // already 1, so only three ticks fire for them.
+            startCount++;
+            if (startCount == 4)
+                _timerAnimax.Stop();
+        }
+        #endregion
+    }
+}

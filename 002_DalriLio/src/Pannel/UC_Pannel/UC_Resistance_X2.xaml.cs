@@ -1,0 +1,11 @@
+using System.Security.Cryptography.X509Certificates;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Ribbon;
+using System.Windows.Media.Animation;
+
+using DalriLio.CustomControl;
+
+namespace DalriLio.Pannel.UC_Pannel
+{
+}
