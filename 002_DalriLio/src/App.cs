@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using Windows.ApplicationModel;
 using System.Threading;
@@ -77,7 +78,7 @@ namespace DalriLio
                 if (DataCenter.bStartUp)
                 {
                     var _StartupTask =
-                        await Windows.ApplicationModel.StartupTask.GetAsync(DataCenter.TaskId);
+                        await global::Windows.ApplicationModel.StartupTask.GetAsync(DataCenter.TaskId);
                     // The switch file is checked each launch, so deleting it re-requests enabling
                     // on the next start.
                     if (System.IO.File.Exists(DataCenter.Path_StartUp_Switch))

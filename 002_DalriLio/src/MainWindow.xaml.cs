@@ -241,7 +241,7 @@ namespace DalriLio
 
         bool Check_File_Exists(string fileName)
         {
-            string sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Kingston Fury\DalriLio\Profile\" + fileName + ".cfg";
+            string sPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Fennetro Fury\DalriLio\Profile\" + fileName + ".cfg";
 
             if (!File.Exists(sPath))
             {
@@ -1988,9 +1988,9 @@ namespace DalriLio
                 DataCenter.bStartupApp = false;
             }
 
-            // The startup checkbox is checked when the switch file exists. Cb_keep_status_Click
+            // The startup checkbox is checked when the switch file is absent. Cb_keep_status_Click
             // deletes that file on enable and creates it on disable.
-            cb_keep_status.IsChecked = File.Exists(DataCenter.Path_StartUp_Switch);
+            cb_keep_status.IsChecked = !File.Exists(DataCenter.Path_StartUp_Switch);
 
             windowfirstload = false;
         }

@@ -180,12 +180,12 @@ namespace DalriLio
                 CheckColorSequenceStatus(number_ColorSequence.ElementAt(0));
                 number_colorsValue = number_ColorSequence.ElementAt(0);
             }
-            else if (_mode == "srainbow_2")
+            else if (_mode == "rainbow_2")
             {
                 CheckColorSequenceStatus(number_ColorSequence.ElementAt(1));
                 number_colorsValue = number_ColorSequence.ElementAt(1);
             }
-            else if (_mode == "srainbow_3")
+            else if (_mode == "rainbow_3")
             {
                 CheckColorSequenceStatus(number_ColorSequence.ElementAt(2));
                 number_colorsValue = number_ColorSequence.ElementAt(2);

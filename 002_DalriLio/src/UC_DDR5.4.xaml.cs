@@ -1,4 +1,3 @@
-using LibreHardwareMonitor.Hardware.Memory.GSkill.Custom;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

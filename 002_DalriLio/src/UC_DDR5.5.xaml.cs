@@ -401,6 +401,171 @@ namespace DalriLio
                        new UpdateDeviceInfoUIDispatcherDelegate(UpdateDeviceInfoUI));
         }
 
+        /// <summary>
+        /// The mode a mode button stands for, the reverse of CheckMode's map (rb_Prism is
+        /// "rainbow_2", rb_Wind "running" and so on). Any other name gives "".
+        /// </summary>
+        private string GetModeByButton(string rbName)
+        {
+            switch (rbName)
+            {
+                case "rb_Rainbow": return "rainbow_1";
+                case "rb_Prism": return "rainbow_2";
+                case "rb_Spectrum": return "rainbow_3";
+                case "rb_Slide": return "slide";
+                case "rb_Wind": return "running";
+                case "rb_Static": return "static_color";
+                case "rb_Lightspeed": return "comet";
+                case "rb_Rain": return "rain";
+                case "rb_Firework": return "firework";
+                case "rb_Breath": return "breath";
+                case "rb_Teleport": return "cross";
+                case "rb_Dynamic": return "dynamic_color";
+                case "rb_Flame": return "flame";
+                case "rb_Voltage": return "electric_current";
+                case "rb_Countdown": return "count_down";
+                case "rb_Rhythm": return "ecg";
+                case "rb_Snake": return "snake";
+                case "rb_StarrySky": return "starry_sky";
+                case "rb_Fury": return "fury";
+                default: return "";
+            }
+        }
+
+        private void SetSettingGroups(Visibility speed, Visibility brightness, Visibility delayTime, Visibility ledLength, Visibility direction)
+        {
+            gr_Speed_set.Visibility = speed;
+            gr_Brightness_set.Visibility = brightness;
+            gr_DeleayTime_set.Visibility = delayTime;
+            gr_LEDLength_set.Visibility = ledLength;
+            gr_Direction_set.Visibility = direction;
+        }
+
+        /// <summary>
+        /// Shows and enables the controls the mode of button rbName uses: the setting groups as
+        /// CheckMode shows them for that mode, the sliders, the direction and the three
+        /// options. It reads only rbName, because Rb_Mode_Click calls it
+        /// before SettingMode_Default has put the new mode in sMode. An empty or unknown name, as
+        /// CheckMode passes for "all_off", changes nothing, so what "all_off" turned off stays off.
+        /// </summary>
+        private void SettingMode_Enable(string rbName)
+        {
+            string mode = GetModeByButton(rbName);
+            if (mode == "")
+            {
+                return;
+            }
+
+            Visibility V = Visibility.Visible;
+            Visibility H = Visibility.Hidden;
+            switch (mode)
+            {
+                case "rainbow_1":
+                    SetSettingGroups(V, V, H, H, V);
+                    break;
+                case "rainbow_2":
+                case "ecg":
+                    SetSettingGroups(V, V, V, H, H);
+                    break;
+                case "rainbow_3":
+                case "flame":
+                    SetSettingGroups(V, V, V, H, V);
+                    break;
+                case "slide":
+                case "running":
+                case "comet":
+                    SetSettingGroups(V, V, V, V, V);
+                    break;
+                case "static_color":
+                    SetSettingGroups(H, V, H, H, H);
+                    break;
+                case "rain":
+                case "firework":
+                    SetSettingGroups(V, V, H, H, Visibility.Collapsed);
+                    break;
+                case "breath":
+                case "dynamic_color":
+                case "electric_current":
+                case "starry_sky":
+                    SetSettingGroups(V, V, H, H, H);
+                    break;
+                case "cross":
+                case "snake":
+                    SetSettingGroups(V, V, H, V, H);
+                    break;
+                case "count_down":
+                    SetSettingGroups(V, V, H, H, V);
+                    break;
+                case "fury":
+                    SetSettingGroups(H, H, H, H, H);
+                    break;
+            }
+
+            Slider_Speed.IsEnabled = true;
+            // In power saving the brightness stays pinned at 10 with its slider locked.
+            Slider_Brightness.IsEnabled = !bPowerSaving;
+            Slider_DelayTime.IsEnabled = true;
+            Slider_LEDLength.IsEnabled = true;
+            rb_DirectionLeft.IsEnabled = true;
+            rb_DirectionRight.IsEnabled = true;
+            rb_Default.IsEnabled = true;
+            rb_ColorSequence.IsEnabled = true;
+            rb_Independent.IsEnabled = true;
+        }
+
+        /// <summary>
+        /// Puts the mode of button rbName in sMode with that mode's default values: speed 60,
+        /// brightness 80 and direction 1, as the fields start and Button_Reset_Click sets them;
+        /// delay and LED length at Button_Reset_Click's 0, raised to the bottom of the mode's
+        /// slider range where CheckOption gives one; and the colour count from
+        /// number_ColorSequence. In power saving the brightness stays at 10. The sliders and the
+        /// direction buttons are set too, so the values sent and the UI agree.
+        /// </summary>
+        private void SettingMode_Default(string rbName)
+        {
+            string mode = GetModeByButton(rbName);
+            if (mode == "")
+            {
+                return;
+            }
+
+            sMode = mode;
+            speedValue = 60;
+            if (!bPowerSaving)
+            {
+                brightnessValue = 80;
+            }
+            directionValue = 1;
+            ir_dealyValuue = 0;
+            led_numValue = 0;
+            if (mode == "rainbow_2" || mode == "rainbow_3" || mode == "ecg")
+            {
+                ir_dealyValuue = 2;
+            }
+            else if (mode == "slide")
+            {
+                ir_dealyValuue = 1;
+                led_numValue = 1;
+            }
+            else if (mode == "running" || mode == "comet" || mode == "cross" || mode == "snake")
+            {
+                led_numValue = 1;
+            }
+            CheckNumberColorsValue(sMode);
+            // The sliders, the direction and the mode's slider ranges follow the new values.
+            CheckOption();
+        }
+
+        /// <summary>
+        /// Shows the panels of colour option option, as CheckCtrlMode does for the option read from
+        /// the device, and enables the palette again for a colour option.
+        /// </summary>
+        private void DisplayOptione(string option)
+        {
+            sOption = option;
+            CheckCtrlMode();
+        }
+
         #endregion Mode Setting
     }
 }

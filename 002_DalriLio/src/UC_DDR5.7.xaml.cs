@@ -20,7 +20,6 @@ using System.Windows.Ink;
 using System.Windows.Threading;
 using System.Media;
 using System.Drawing.Imaging;
-using System.Web.Script.Serialization;
 
 namespace DalriLio
 {

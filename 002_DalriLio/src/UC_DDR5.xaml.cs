@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.IO;
 using System.Runtime.Serialization.Json;
-using System.Web.Script.Serialization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Linq;
@@ -78,6 +77,7 @@ namespace DalriLio
         private string orig_wk_txt_rainbow = "", wk_txt_rainbow = "", orig_wk_txt_static = "", wk_txt_static = "";
         private Border _bdTemp;
         private DispatcherTimer readDataTimer = new DispatcherTimer();
+        private delegate void UpdateDeviceInfoUIDispatcherDelegate();
         public UC_DDR5()
         {
             InitializeComponent();
@@ -253,6 +253,20 @@ namespace DalriLio
                 rb_Rhythm.IsEnabled = false;
                 rb_Snake.IsEnabled = false;
                 rb_Fury.IsEnabled = false;
+                ToolTip DIMMTip = new ToolTip();
+                DIMMTip.Content = this.TryFindResource("String4DIMMTip") as string;
+                gr_DIMMTip.ToolTip = DIMMTip;
+            }
+        }
+        /// <summary>
+        /// Called after a language change. The labels in the XAML are literal, so the only
+        /// language-dependent text the screen sets in code is the four-module tooltip, which is
+        /// read again from the new dictionary if Check_4Slot_Mode has assigned it.
+        /// </summary>
+        public void CheckStringLength()
+        {
+            if (gr_DIMMTip.ToolTip != null)
+            {
                 ToolTip DIMMTip = new ToolTip();
                 DIMMTip.Content = this.TryFindResource("String4DIMMTip") as string;
                 gr_DIMMTip.ToolTip = DIMMTip;

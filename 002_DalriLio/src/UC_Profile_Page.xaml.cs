@@ -8,7 +8,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
-using System.Web.Script.Serialization;
 using System.IO;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;

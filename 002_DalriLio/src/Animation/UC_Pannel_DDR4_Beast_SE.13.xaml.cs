@@ -1,4 +1,3 @@
-using DalriLio.Devices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;

@@ -43,15 +43,5 @@ namespace DalriLio.Animation
         private List<List<int>> color_table = new List<List<int>>();
 
         private DispatcherTimer _timerAnimax = new DispatcherTimer();
-
-        /// <summary>
-        /// Only the Tick handler is attached here; the timer's interval is not set and it is not
-        /// started, so nothing animates until other code starts it.
-        /// </summary>
-        public UC_Pannel_DDR4_Beast_SE()
-        {
-            InitializeComponent();
-            _timerAnimax.Tick += _timerAnimax_Tick;
-        }
     }
 }

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization.Json;
-using System.Web.Script.Serialization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
-using KeyboardLedMonitorOD;
 
 namespace DalriLio.Animation
 {

@@ -1,4 +1,3 @@
-using FurmarkEFI.Object;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;

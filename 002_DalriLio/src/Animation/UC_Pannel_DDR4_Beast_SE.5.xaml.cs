@@ -11,32 +11,6 @@ namespace DalriLio.Animation
 {
 	public partial class UC_Pannel_DDR4_Beast_SE : UserControl
 	{
-		private int speedValue;
-
-		private int delayTime;
-
-		private int round_0;
-
-		private int round_1;
-
-		private int round_2;
-
-		private int round_3;
-
-		private int startCount;
-
-		private int tempInteval;
-
-		private Storyboard[] aStoryboard = new Storyboard[4];
-
-		private string Mode;
-
-		private string Option;
-
-		private List<List<int>> color_table = new List<List<int>>();
-
-		private DispatcherTimer _timerAnimax = new DispatcherTimer();
-
 		/// <summary>
 		/// Loads the storyboards for a mode and direction and shows their visuals. Direction 1 and
 		/// 2 pick opposite variants; for other values only "rainbow_1" has a default, and other

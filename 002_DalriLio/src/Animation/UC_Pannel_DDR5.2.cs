@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
 
-using DalriLio.ConfigurationServices;
 using System.Windows.Media.Animation;
 using System.Net.WebSockets;
 using WebSocketSharp;

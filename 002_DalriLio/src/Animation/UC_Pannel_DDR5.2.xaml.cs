@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DalriLio.Class;
 using System.Windows.Shapes;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
@@ -38,11 +37,6 @@ namespace DalriLio.Animation
         string Mode = "";
         string Option = "";
         
-        public UC_Pannel_DDR5()
-        {
-            InitializeComponent();
-            this._timerAnimax.Tick += new System.EventHandler(_timerAnimax_Tick);
-        }
         DispatcherTimer _timerAnimax = new DispatcherTimer();
 
         
@@ -612,6 +606,406 @@ namespace DalriLio.Animation
             // This layer covers the slot 2 module in the device view and must use the same outline
             // as the effect layers above.
             SetPath(device_LED_slot2_bg, _path);
+        }
+        /// <summary>
+        /// Same as Set_slot1, but for the slot 3 panels and img_device_3.
+        /// </summary>
+        private void Set_slot3(System.Windows.Controls.Image _img, System.Windows.Shapes.Path _path)
+        {
+            Rainbow_slot3.Children.Add(CloneImage(_img));
+            Rainbow_slot3_reverse.Children.Add(CloneImage(_img));
+            Prism_slot3.Children.Add(CloneImage(_img));
+            Spectrum_slot3.Children.Add(CloneImage(_img));
+            Spectrum_slot3_reverse.Children.Add(CloneImage(_img));
+            Slide_slot3.Children.Add(CloneImage(_img));
+            Wind_slot3.Children.Add(CloneImage(_img));
+            Static_slot3.Children.Add(CloneImage(_img));
+            Static_12led_slot3.Children.Add(CloneImage(_img));
+            Lightspeed_slot3.Children.Add(CloneImage(_img));
+            Rain_slot3_10round.Children.Add(CloneImage(_img));
+            Firework_slot3_10round.Children.Add(CloneImage(_img));
+            Breath_10round_slot3.Children.Add(CloneImage(_img));
+            Breath_12led_slot3.Children.Add(CloneImage(_img));
+            Dynamic_slot3.Children.Add(CloneImage(_img));
+            Teleport_slot3.Children.Add(CloneImage(_img));
+            Flame_slot3.Children.Add(CloneImage(_img));
+            Voltage_slot3.Children.Add(CloneImage(_img));
+            Countdown_slot3.Children.Add(CloneImage(_img));
+            Rhythm_slot3.Children.Add(CloneImage(_img));
+            Snake_12led_slot3.Children.Add(CloneImage(_img));
+            Snake_10led_slot3.Children.Add(CloneImage(_img));
+            starrysky_slot3.Children.Add(CloneImage(_img));
+            fury35_fury_slot3.Children.Add(CloneImage(_img));
+
+            img_device_3.Source = _img.Source;
+            img_device_3.Visibility = Visibility.Visible;
+
+            SetPath(Rainbow_slot3_bg, _path);
+            SetPath(Rainbow_slot3_led, _path);
+            SetPath(Rainbow_slot3_reverse_bg, _path);
+            SetPath(Rainbow_slot3_reverse_led, _path);
+
+            SetPath(Prism_slot3_bg, _path);
+            SetPath(Prism_slot3_led, _path);
+
+            SetPath(Spectrum_slot3_bg, _path);
+            SetPath(Spectrum_slot3_led, _path);
+            SetPath(Spectrum_slot3_reverse_led, _path);
+            SetPath(Spectrum_slot3_reverse_bg, _path);
+
+            SetPath(Slide_slot3_bg, _path);
+            SetPath(Slide_slot3_led, _path);
+
+            SetPath(Wind_slot3_led_bg, _path);
+            SetPath(Wind_slot3_ledx1, _path);
+            SetPath(Wind_slot3_ledx2, _path);
+            SetPath(Wind_slot3_ledx3, _path);
+            SetPath(Wind_slot3_ledx4, _path);
+            SetPath(Wind_slot3_ledx5, _path);
+            SetPath(Wind_slot3_ledx6, _path);
+            SetPath(Wind_slot3_ledx7, _path);
+            SetPath(Wind_slot3_ledx8, _path);
+            SetPath(Wind_slot3_ledx9, _path);
+            SetPath(Wind_slot3_ledx10, _path);
+            SetPath(Wind_slot3_ledx11, _path);
+            SetPath(Wind_slot3_ledx12, _path);
+            SetPath(Wind_slot3_ledx13, _path);
+            SetPath(Wind_slot3_ledx14, _path);
+            SetPath(Wind_slot3_ledx15, _path);
+            SetPath(Wind_slot3_ledx16, _path);
+            SetPath(Wind_slot3_ledx17, _path);
+            SetPath(Wind_slot3_ledx18, _path);
+            SetPath(Wind_slot3_ledx19, _path);
+            SetPath(Wind_slot3_ledx20, _path);
+            SetPath(Wind_slot3_ledx21, _path);
+            SetPath(Wind_slot3_ledx22, _path);
+            SetPath(Wind_slot3_ledx23, _path);
+            SetPath(Wind_slot3_ledx24, _path);
+            SetPath(Wind_slot3_ledx25, _path);
+            SetPath(Wind_slot3_ledx26, _path);
+            SetPath(Wind_slot3_ledx27, _path);
+            SetPath(Wind_slot3_ledx28, _path);
+            SetPath(Wind_slot3_ledx29, _path);
+            SetPath(Wind_slot3_ledx30, _path);
+            SetPath(Wind_slot3_ledx31, _path);
+            SetPath(Wind_slot3_ledx32, _path);
+
+            SetPath(Static_slot3_bg, _path);
+            SetPath(Static_slot3_led, _path);
+
+            SetPath(Static_12led_slot3_bg, _path);
+            SetPath(Static_12led_slot3_led1, _path);
+            SetPath(Static_12led_slot3_led2, _path);
+            SetPath(Static_12led_slot3_led3, _path);
+            SetPath(Static_12led_slot3_led4, _path);
+            SetPath(Static_12led_slot3_led5, _path);
+            SetPath(Static_12led_slot3_led6, _path);
+            SetPath(Static_12led_slot3_led7, _path);
+            SetPath(Static_12led_slot3_led8, _path);
+            SetPath(Static_12led_slot3_led9, _path);
+            SetPath(Static_12led_slot3_led10, _path);
+            SetPath(Static_12led_slot3_led11, _path);
+            SetPath(Static_12led_slot3_led12, _path);
+
+            SetPath(Lightspeed_slot3_bg, _path);
+            SetPath(Lightspeed_slot3_led, _path);
+
+            SetPath(Rain_slot3_bg, _path);
+            SetPath(Rain_slot3_led, _path);
+
+            SetPath(Firework_slot3_bg, _path);
+            SetPath(Firework_slot3_led, _path);
+
+            SetPath(Breath_10round_slot3_bg, _path);
+            SetPath(Breath_10round_slot3_led, _path);
+
+            SetPath(Breath_12led_slot3_bg, _path);
+            SetPath(Breath_12led_slot3_led1, _path);
+            SetPath(Breath_12led_slot3_led2, _path);
+            SetPath(Breath_12led_slot3_led3, _path);
+            SetPath(Breath_12led_slot3_led4, _path);
+            SetPath(Breath_12led_slot3_led5, _path);
+            SetPath(Breath_12led_slot3_led6, _path);
+            SetPath(Breath_12led_slot3_led7, _path);
+            SetPath(Breath_12led_slot3_led8, _path);
+            SetPath(Breath_12led_slot3_led9, _path);
+            SetPath(Breath_12led_slot3_led10, _path);
+            SetPath(Breath_12led_slot3_led11, _path);
+            SetPath(Breath_12led_slot3_led12, _path);
+
+            SetPath(Dynamic_slot3_bg, _path);
+            SetPath(Dynamic_slot3_color1, _path);
+            SetPath(Dynamic_slot3_color2, _path);
+
+            SetPath(Teleport_slot3_bg, _path);
+            SetPath(Teleport_slot3_led, _path);
+
+            SetPath(Flame_slot3_bg, _path);
+            SetPath(Flame_slot3_bg_led, _path);
+            SetPath(Flame_slot3_led, _path);
+
+            SetPath(Voltage_slot3_bg, _path);
+            SetPath(Voltage_slot3_led, _path);
+
+            SetPath(Countdown_slot3_bg, _path);
+            SetPath(Countdown_slot3_led, _path);
+
+            SetPath(Rhythm_slot3_bg, _path);
+            SetPath(Rhythm_slot3_led, _path);
+
+            SetPath(Snake_12led_slot3_bg, _path);
+            SetPath(Snake_12led_slot3_led, _path);
+
+            SetPath(Snake_10led_slot3_bg, _path);
+            SetPath(Snake_10led_slot3_led, _path);
+
+            SetPath(starrysky_slot3_bg, _path);
+            SetPath(starrysky_slot3_led1, _path);
+            SetPath(starrysky_slot3_led2, _path);
+            SetPath(starrysky_slot3_led3, _path);
+            SetPath(starrysky_slot3_led4, _path);
+            SetPath(starrysky_slot3_led5, _path);
+            SetPath(starrysky_slot3_led6, _path);
+            SetPath(starrysky_slot3_led7, _path);
+            SetPath(starrysky_slot3_led8, _path);
+            SetPath(starrysky_slot3_led9, _path);
+            SetPath(starrysky_slot3_led10, _path);
+            SetPath(starrysky_slot3_led11, _path);
+            SetPath(starrysky_slot3_led12, _path);
+            SetPath(starrysky_slot3_led13, _path);
+            SetPath(starrysky_slot3_led14, _path);
+            SetPath(starrysky_slot3_led15, _path);
+            SetPath(starrysky_slot3_led16, _path);
+            SetPath(starrysky_slot3_led17, _path);
+            SetPath(starrysky_slot3_led18, _path);
+            SetPath(starrysky_slot3_led19, _path);
+            SetPath(starrysky_slot3_led20, _path);
+
+            SetPath(fury35_fury_slot3_bg, _path);
+            SetPath(fury35_fury_slot3_led1, _path);
+            SetPath(fury35_fury_slot3_led2, _path);
+            SetPath(fury35_fury_slot3_led3, _path);
+            SetPath(fury35_fury_slot3_led4, _path);
+            SetPath(fury35_fury_slot3_led5, _path);
+            SetPath(fury35_fury_slot3_led6, _path);
+            SetPath(fury35_fury_slot3_led7, _path);
+            SetPath(fury35_fury_slot3_led8, _path);
+            SetPath(fury35_fury_slot3_led9, _path);
+            SetPath(fury35_fury_slot3_led10, _path);
+
+            SetPath(device_LED_slot3_bg, _path);
+        }
+        /// <summary>
+        /// Same as Set_slot1, but for the slot 4 panels and img_device_4.
+        /// </summary>
+        private void Set_slot4(System.Windows.Controls.Image _img, System.Windows.Shapes.Path _path)
+        {
+            Rainbow_slot4.Children.Add(CloneImage(_img));
+            Rainbow_slot4_reverse.Children.Add(CloneImage(_img));
+            Prism_slot4.Children.Add(CloneImage(_img));
+            Spectrum_slot4.Children.Add(CloneImage(_img));
+            Spectrum_slot4_reverse.Children.Add(CloneImage(_img));
+            Slide_slot4.Children.Add(CloneImage(_img));
+            Wind_slot4.Children.Add(CloneImage(_img));
+            Static_slot4.Children.Add(CloneImage(_img));
+            Static_12led_slot4.Children.Add(CloneImage(_img));
+            Lightspeed_slot4.Children.Add(CloneImage(_img));
+            Rain_slot4_10round.Children.Add(CloneImage(_img));
+            Firework_slot4_10round.Children.Add(CloneImage(_img));
+            Breath_10round_slot4.Children.Add(CloneImage(_img));
+            Breath_12led_slot4.Children.Add(CloneImage(_img));
+            Dynamic_slot4.Children.Add(CloneImage(_img));
+            Teleport_slot4.Children.Add(CloneImage(_img));
+            Flame_slot4.Children.Add(CloneImage(_img));
+            Voltage_slot4.Children.Add(CloneImage(_img));
+            Countdown_slot4.Children.Add(CloneImage(_img));
+            Rhythm_slot4.Children.Add(CloneImage(_img));
+            Snake_12led_slot4.Children.Add(CloneImage(_img));
+            Snake_10led_slot4.Children.Add(CloneImage(_img));
+            starrysky_slot4.Children.Add(CloneImage(_img));
+            fury35_fury_slot4.Children.Add(CloneImage(_img));
+
+            img_device_4.Source = _img.Source;
+            img_device_4.Visibility = Visibility.Visible;
+
+            SetPath(Rainbow_slot4_bg, _path);
+            SetPath(Rainbow_slot4_led, _path);
+            SetPath(Rainbow_slot4_reverse_bg, _path);
+            SetPath(Rainbow_slot4_reverse_led, _path);
+
+            SetPath(Prism_slot4_bg, _path);
+            SetPath(Prism_slot4_led, _path);
+
+            SetPath(Spectrum_slot4_bg, _path);
+            SetPath(Spectrum_slot4_led, _path);
+            SetPath(Spectrum_slot4_reverse_led, _path);
+            SetPath(Spectrum_slot4_reverse_bg, _path);
+
+            SetPath(Slide_slot4_bg, _path);
+            SetPath(Slide_slot4_led, _path);
+
+            SetPath(Wind_slot4_led_bg, _path);
+            SetPath(Wind_slot4_ledx1, _path);
+            SetPath(Wind_slot4_ledx2, _path);
+            SetPath(Wind_slot4_ledx3, _path);
+            SetPath(Wind_slot4_ledx4, _path);
+            SetPath(Wind_slot4_ledx5, _path);
+            SetPath(Wind_slot4_ledx6, _path);
+            SetPath(Wind_slot4_ledx7, _path);
+            SetPath(Wind_slot4_ledx8, _path);
+            SetPath(Wind_slot4_ledx9, _path);
+            SetPath(Wind_slot4_ledx10, _path);
+            SetPath(Wind_slot4_ledx11, _path);
+            SetPath(Wind_slot4_ledx12, _path);
+            SetPath(Wind_slot4_ledx13, _path);
+            SetPath(Wind_slot4_ledx14, _path);
+            SetPath(Wind_slot4_ledx15, _path);
+            SetPath(Wind_slot4_ledx16, _path);
+            SetPath(Wind_slot4_ledx17, _path);
+            SetPath(Wind_slot4_ledx18, _path);
+            SetPath(Wind_slot4_ledx19, _path);
+            SetPath(Wind_slot4_ledx20, _path);
+            SetPath(Wind_slot4_ledx21, _path);
+            SetPath(Wind_slot4_ledx22, _path);
+            SetPath(Wind_slot4_ledx23, _path);
+            SetPath(Wind_slot4_ledx24, _path);
+            SetPath(Wind_slot4_ledx25, _path);
+            SetPath(Wind_slot4_ledx26, _path);
+            SetPath(Wind_slot4_ledx27, _path);
+            SetPath(Wind_slot4_ledx28, _path);
+            SetPath(Wind_slot4_ledx29, _path);
+            SetPath(Wind_slot4_ledx30, _path);
+            SetPath(Wind_slot4_ledx31, _path);
+            SetPath(Wind_slot4_ledx32, _path);
+
+            SetPath(Static_slot4_bg, _path);
+            SetPath(Static_slot4_led, _path);
+
+            SetPath(Static_12led_slot4_bg, _path);
+            SetPath(Static_12led_slot4_led1, _path);
+            SetPath(Static_12led_slot4_led2, _path);
+            SetPath(Static_12led_slot4_led3, _path);
+            SetPath(Static_12led_slot4_led4, _path);
+            SetPath(Static_12led_slot4_led5, _path);
+            SetPath(Static_12led_slot4_led6, _path);
+            SetPath(Static_12led_slot4_led7, _path);
+            SetPath(Static_12led_slot4_led8, _path);
+            SetPath(Static_12led_slot4_led9, _path);
+            SetPath(Static_12led_slot4_led10, _path);
+            SetPath(Static_12led_slot4_led11, _path);
+            SetPath(Static_12led_slot4_led12, _path);
+
+            SetPath(Lightspeed_slot4_bg, _path);
+            SetPath(Lightspeed_slot4_led, _path);
+
+            SetPath(Rain_slot4_bg, _path);
+            SetPath(Rain_slot4_led, _path);
+
+            SetPath(Firework_slot4_bg, _path);
+            SetPath(Firework_slot4_led, _path);
+
+            SetPath(Breath_10round_slot4_bg, _path);
+            SetPath(Breath_10round_slot4_led, _path);
+
+            SetPath(Breath_12led_slot4_bg, _path);
+            SetPath(Breath_12led_slot4_led1, _path);
+            SetPath(Breath_12led_slot4_led2, _path);
+            SetPath(Breath_12led_slot4_led3, _path);
+            SetPath(Breath_12led_slot4_led4, _path);
+            SetPath(Breath_12led_slot4_led5, _path);
+            SetPath(Breath_12led_slot4_led6, _path);
+            SetPath(Breath_12led_slot4_led7, _path);
+            SetPath(Breath_12led_slot4_led8, _path);
+            SetPath(Breath_12led_slot4_led9, _path);
+            SetPath(Breath_12led_slot4_led10, _path);
+            SetPath(Breath_12led_slot4_led11, _path);
+            SetPath(Breath_12led_slot4_led12, _path);
+
+            SetPath(Dynamic_slot4_bg, _path);
+            SetPath(Dynamic_slot4_color1, _path);
+            SetPath(Dynamic_slot4_color2, _path);
+
+            SetPath(Teleport_slot4_bg, _path);
+            SetPath(Teleport_slot4_led, _path);
+
+            SetPath(Flame_slot4_bg, _path);
+            SetPath(Flame_slot4_bg_led, _path);
+            SetPath(Flame_slot4_led, _path);
+
+            SetPath(Voltage_slot4_bg, _path);
+            SetPath(Voltage_slot4_led, _path);
+
+            SetPath(Countdown_slot4_bg, _path);
+            SetPath(Countdown_slot4_led, _path);
+
+            SetPath(Rhythm_slot4_bg, _path);
+            SetPath(Rhythm_slot4_led, _path);
+
+            SetPath(Snake_12led_slot4_bg, _path);
+            SetPath(Snake_12led_slot4_led, _path);
+
+            SetPath(Snake_10led_slot4_bg, _path);
+            SetPath(Snake_10led_slot4_led, _path);
+
+            SetPath(starrysky_slot4_bg, _path);
+            SetPath(starrysky_slot4_led1, _path);
+            SetPath(starrysky_slot4_led2, _path);
+            SetPath(starrysky_slot4_led3, _path);
+            SetPath(starrysky_slot4_led4, _path);
+            SetPath(starrysky_slot4_led5, _path);
+            SetPath(starrysky_slot4_led6, _path);
+            SetPath(starrysky_slot4_led7, _path);
+            SetPath(starrysky_slot4_led8, _path);
+            SetPath(starrysky_slot4_led9, _path);
+            SetPath(starrysky_slot4_led10, _path);
+            SetPath(starrysky_slot4_led11, _path);
+            SetPath(starrysky_slot4_led12, _path);
+            SetPath(starrysky_slot4_led13, _path);
+            SetPath(starrysky_slot4_led14, _path);
+            SetPath(starrysky_slot4_led15, _path);
+            SetPath(starrysky_slot4_led16, _path);
+            SetPath(starrysky_slot4_led17, _path);
+            SetPath(starrysky_slot4_led18, _path);
+            SetPath(starrysky_slot4_led19, _path);
+            SetPath(starrysky_slot4_led20, _path);
+
+            SetPath(fury35_fury_slot4_bg, _path);
+            SetPath(fury35_fury_slot4_led1, _path);
+            SetPath(fury35_fury_slot4_led2, _path);
+            SetPath(fury35_fury_slot4_led3, _path);
+            SetPath(fury35_fury_slot4_led4, _path);
+            SetPath(fury35_fury_slot4_led5, _path);
+            SetPath(fury35_fury_slot4_led6, _path);
+            SetPath(fury35_fury_slot4_led7, _path);
+            SetPath(fury35_fury_slot4_led8, _path);
+            SetPath(fury35_fury_slot4_led9, _path);
+            SetPath(fury35_fury_slot4_led10, _path);
+
+            SetPath(device_LED_slot4_bg, _path);
+        }
+        /// <summary>
+        /// Gives target the outline that SetDevice put on source: its geometry, width and offset.
+        /// target keeps its own fill, opacity and visibility, which the effects set.
+        /// </summary>
+        private void SetPath(System.Windows.Shapes.Path target, System.Windows.Shapes.Path source)
+        {
+            target.Data = source.Data;
+            target.Width = source.Width;
+            target.Margin = source.Margin;
+        }
+        /// <summary>
+        /// Returns a new Image with the picture, offset and width that SetDevice put on _img. Each
+        /// effect panel needs its own element, since an element can have only one visual parent;
+        /// the bitmap itself is shared.
+        /// </summary>
+        private UIElement CloneImage(System.Windows.Controls.Image _img)
+        {
+            return new System.Windows.Controls.Image
+            {
+                Source = _img.Source,
+                Margin = _img.Margin,
+                Width = _img.Width
+            };
         }
     }
 }

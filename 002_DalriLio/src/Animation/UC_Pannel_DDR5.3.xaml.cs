@@ -3,8 +3,6 @@ using System.Runtime.Versioning;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using DalriLio.LightSync;
-using DalriLio.Software;
 
 namespace DalriLio.Animation
 {
@@ -87,6 +85,19 @@ namespace DalriLio.Animation
             round_1 = 0;
             round_2 = 0;
             round_3 = 0;
+        }
+
+        /// <summary>
+        /// Leaves the newly built panel blank: every effect layer hidden as SetDefault leaves it,
+        /// and the four module pictures hidden until SetDevice gives each slot its module.
+        /// </summary>
+        private void clear()
+        {
+            SetDefault();
+            img_device_1.Visibility = Visibility.Hidden;
+            img_device_2.Visibility = Visibility.Hidden;
+            img_device_3.Visibility = Visibility.Hidden;
+            img_device_4.Visibility = Visibility.Hidden;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
@@ -14,6 +15,206 @@ namespace DalriLio.Animation
     public partial class UC_Pannel_DDR5 : System.Windows.Controls.UserControl
     {
         #region Method
+        /// <summary>
+        /// Shows the preview of one effect, the way UC_DDR5 sets it. It stops what runs and hides
+        /// every layer, keeps the settings in the fields the per-mode methods and the Completed
+        /// handlers read, then shows the mode's layer at the given brightness and starts it through
+        /// SetDirection, SetAnimax, SetIRDelay and JudgementLengthSlotBG. "default" (sent before
+        /// the first effect is known) and "all_off" show the modules alone. A mode with no case
+        /// below is left hidden.
+        /// </summary>
+        public void SetStyleEffect(string sMode, string sOption, List<List<int>> color_table, int number_colors, List<int> background_color,
+            List<List<List<int>>> color_independent, int slotNum, int direction, double speed, double brightness, int ir_delay, int speedValue, int led_num)
+        {
+            SetDefault();
+
+            Mode = sMode;
+            Option = sOption;
+            this.color_table = color_table;
+            number_colorValue = number_colors;
+            bg_colorValue = background_color;
+            this.slotNum = slotNum;
+            this.direction = direction;
+            this.speedValue = speedValue;
+            delayTime = ir_delay;
+            length = led_num;
+
+            // As in the DDR4 panels, the UI thread waits SleepTime milliseconds between hiding the
+            // old effect and showing the new one.
+            System.Threading.Thread.Sleep(SleepTime);
+
+            ShowDefaultBG(slotNum, sMode);
+            switch (sMode)
+            {
+                case "default":
+                case "all_off":
+                    cv_device.Visibility = Visibility.Visible;
+                    break;
+                case "rainbow_1":
+                    // SetDirection shows Rainbow or Rainbow_reverse and loads its storyboard.
+                    SetDirection(sMode, direction);
+                    Rainbow.Opacity = brightness;
+                    Rainbow_reverse.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    aStoryboard[0].Begin();
+                    break;
+                case "rainbow_2":
+                    Prism.Visibility = Visibility.Visible;
+                    Prism.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    SetIRDelay(sMode, ir_delay, speedValue);
+                    break;
+                case "rainbow_3":
+                    SetDirection(sMode, direction);
+                    Spectrum.Opacity = brightness;
+                    Spectrum_reverse.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    SetIRDelay(sMode, ir_delay, speedValue);
+                    break;
+                case "slide":
+                    Slide_10round.Visibility = Visibility.Visible;
+                    Slide_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    SetIRDelay(sMode, ir_delay, speedValue);
+                    break;
+                case "running":
+                    // Only the ledx layers of the chosen length show, at the given brightness.
+                    Wind_10round.Visibility = Visibility.Visible;
+                    HiddenPath(sMode);
+                    JudgementLengthSlotBG(sMode, led_num, slotNum, color_table);
+                    SetOpacity(sMode, brightness);
+                    SetAnimax(sMode, speed);
+                    SetIRDelay(sMode, ir_delay, speedValue);
+                    break;
+                case "static_color":
+                    // No storyboard: the LEDs only take their colours, per LED from
+                    // color_independent, otherwise the first colour of color_table.
+                    if (sOption == "independence")
+                    {
+                        Static_12led.Visibility = Visibility.Visible;
+                        Static_12led.Opacity = brightness;
+                        SetIndependentFill("Static_12led", color_independent);
+                    }
+                    else
+                    {
+                        Static.Visibility = Visibility.Visible;
+                        Static.Opacity = brightness;
+                        SolidColorBrush brush = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(0).ElementAt(0)), Convert.ToByte(color_table.ElementAt(0).ElementAt(1)), Convert.ToByte(color_table.ElementAt(0).ElementAt(2))));
+                        Static_slot1_led.Fill = brush;
+                        Static_slot2_led.Fill = brush;
+                        Static_slot3_led.Fill = brush;
+                        Static_slot4_led.Fill = brush;
+                    }
+                    break;
+                case "comet":
+                    Lightspeed_10round.Visibility = Visibility.Visible;
+                    Lightspeed_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    SetIRDelay(sMode, ir_delay, speedValue);
+                    break;
+                case "rain":
+                    // ShowDefaultBG shows the four slot canvases; SetAnimax begins them.
+                    Rain_slot1_10round.Opacity = brightness;
+                    Rain_slot2_10round.Opacity = brightness;
+                    Rain_slot3_10round.Opacity = brightness;
+                    Rain_slot4_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    break;
+                case "firework":
+                    Firework_slot1_10round.Opacity = brightness;
+                    Firework_slot2_10round.Opacity = brightness;
+                    Firework_slot3_10round.Opacity = brightness;
+                    Firework_slot4_10round.Opacity = brightness;
+                    SetDirection(sMode, direction);
+                    SetAnimax(sMode, speed);
+                    break;
+                case "breath":
+                    // SetAnimax runs Breath_12led for independence and Breath_10round for
+                    // ctrl_color.
+                    if (sOption == "independence")
+                    {
+                        Breath_12led.Visibility = Visibility.Visible;
+                        Breath_12led.Opacity = brightness;
+                        SetIndependentFill("Breath_12led", color_independent);
+                    }
+                    else
+                    {
+                        Breath_10round.Visibility = Visibility.Visible;
+                        Breath_10round.Opacity = brightness;
+                    }
+                    SetAnimax(sMode, speed);
+                    break;
+                case "dynamic_color":
+                    Dynamic_10round.Visibility = Visibility.Visible;
+                    Dynamic_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    break;
+                case "cross":
+                    Teleport_10round.Visibility = Visibility.Visible;
+                    Teleport_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    break;
+                case "flame":
+                    Flame.Visibility = Visibility.Visible;
+                    Flame.Opacity = brightness;
+                    SetDirection(sMode, direction);
+                    SetAnimax(sMode, speed);
+                    break;
+                case "electric_current":
+                    Voltage_10round.Visibility = Visibility.Visible;
+                    Voltage_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    break;
+                case "count_down":
+                    Countdown_10round.Visibility = Visibility.Visible;
+                    Countdown_10round.Opacity = brightness;
+                    SetDirection(sMode, direction);
+                    SetAnimax(sMode, speed);
+                    break;
+                case "ecg":
+                    Rhythm_10round.Visibility = Visibility.Visible;
+                    Rhythm_10round.Opacity = brightness;
+                    SetAnimax(sMode, speed);
+                    SetIRDelay(sMode, ir_delay, speedValue);
+                    break;
+                case "snake":
+                    // JudgementLengthSlotBG colours the strips and loads the storyboard for the
+                    // length; StoryboardCompleted_0 restarts it.
+                    Snake_12led.Visibility = Visibility.Visible;
+                    Snake_12led.Opacity = brightness;
+                    JudgementLengthSlotBG(sMode, led_num, slotNum, color_table);
+                    aStoryboard[0].SpeedRatio = speed;
+                    aStoryboard[0].Begin();
+                    break;
+                case "starry_sky":
+                    // No storyboard of its own: the layer is only shown.
+                    StarrySky.Visibility = Visibility.Visible;
+                    StarrySky.Opacity = brightness;
+                    break;
+                case "fury":
+                    // No storyboard of its own and the screen hides brightness: the layer is only
+                    // shown.
+                    Fury.Visibility = Visibility.Visible;
+                    break;
+            }
+        }
+        /// <summary>
+        /// Paints the twelve LEDs of each module's slot, named _prefix + "_slotN_ledM", from that
+        /// module's list of twelve RGB colours in _color_independent. The panel has four slots, so
+        /// a fifth module or later is not drawn.
+        /// </summary>
+        private void SetIndependentFill(string _prefix, List<List<List<int>>> _color_independent)
+        {
+            for (int slot = 0; slot < _color_independent.Count && slot < 4; slot++)
+            {
+                for (int led = 0; led < 12; led++)
+                {
+                    List<int> rgb = _color_independent.ElementAt(slot).ElementAt(led);
+                    System.Windows.Shapes.Path path = FindName(_prefix + "_slot" + (slot + 1) + "_led" + (led + 1)) as System.Windows.Shapes.Path;
+                    path.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(rgb.ElementAt(0)), Convert.ToByte(rgb.ElementAt(1)), Convert.ToByte(rgb.ElementAt(2))));
+                }
+            }
+        }
         /// <summary>
         /// Picks the storyboards or the mirror transform for a mode's direction. This has to run
         /// before SetAnimax for rainbow_1, rainbow_3 and count_down, because SetAnimax only sets

@@ -1,4 +1,3 @@
-using DalriLio.Lib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using System.Windows.Threading;
-using SteelBlueViewModel;
 
 namespace DalriLio.Animation
 {
@@ -201,11 +202,13 @@ namespace DalriLio.Animation
         /// <summary>
         /// Layout has to exist before clear() runs, because every field it could touch is assigned
         /// inside InitializeComponent. Swapping these two calls would leave the element fields null
-        /// when clear() runs.
+        /// when clear() runs. The Tick handler is attached once here; attaching it again elsewhere
+        /// would run each tick twice.
         /// </summary>
         public UC_Pannel_DDR5()
         {
             InitializeComponent();
+            this._timerAnimax.Tick += new System.EventHandler(_timerAnimax_Tick);
             clear();
         }
         #endregion
@@ -215,11 +218,13 @@ namespace DalriLio.Animation
         /// Builds the whole visual tree in code. Every effect group is created up front and stays
         /// in the tree, so previewing an effect means changing properties on existing elements, not
         /// adding or removing them. Element names are registered so that code looking them up by
-        /// string, such as storyboard targets or FindName, can resolve them.
+        /// string, such as storyboard targets or FindName, can resolve them. The storyboards the
+        /// effects look up go into this control's own Resources first.
         /// </summary>
         private void InitializeComponent()
         {
             NameScope.SetNameScope(this, new NameScope());
+            CreateStoryboards();
             Canvas root = new Canvas();
             Content = root;
 
@@ -243,6 +248,71 @@ namespace DalriLio.Animation
             CreateStarrySkyLayout(root);
             CreateFuryLayout(root);
             CreateDeviceLayout(root);
+        }
+
+        /// <summary>
+        /// Puts every storyboard that SetLEDLength, SetDirection, SetAnimax and
+        /// JudgementLengthSlotBG look up with TryFindResource into this control's Resources, keyed
+        /// as those methods spell them: Lightspeed, Slide, Rainbow and Countdown use "_reserve",
+        /// Wind, Spectrum and Rain use "_reverse". A missing key would make the caller throw on
+        /// SpeedRatio or Completed.
+        /// </summary>
+        private void CreateStoryboards()
+        {
+            AddStoryboard("Rainbow");
+            AddStoryboard("Rainbow_reserve");
+            AddStoryboard("Breath_10round");
+            AddStoryboard("Breath_12led");
+            AddStoryboard("Dynamic_10round");
+            AddStoryboard("Flame");
+            AddStoryboard("Voltage_10round");
+            AddStoryboard("Countdown_10round");
+            AddStoryboard("Countdown_10round_reserve");
+            for (int slot = 1; slot <= 4; slot++)
+            {
+                AddStoryboard("Prism_slot" + slot);
+                AddStoryboard("Spectrum_slot" + slot);
+                AddStoryboard("Spectrum_slot" + slot + "_reverse");
+                AddStoryboard("Rain_slot" + slot + "_reverse");
+                AddStoryboard("Firework_slot" + slot + "_10round");
+                AddStoryboard("Rhythm_slot" + slot);
+                // Comet lengths 1 to 18, slide 1 to 12 and running 1 to 32, each in both
+                // directions.
+                for (int led = 1; led <= 18; led++)
+                {
+                    AddStoryboard("Lightspeed_slot" + slot + "_ledx" + led);
+                    AddStoryboard("Lightspeed_slot" + slot + "_ledx" + led + "_reserve");
+                }
+                for (int led = 1; led <= 12; led++)
+                {
+                    AddStoryboard("Slide_slot" + slot + "_ledx" + led);
+                    AddStoryboard("Slide_slot" + slot + "_ledx" + led + "_reserve");
+                }
+                for (int led = 1; led <= 32; led++)
+                {
+                    AddStoryboard("Wind_slot" + slot + "_ledx" + led);
+                    AddStoryboard("Wind_slot" + slot + "_ledx" + led + "_reverse");
+                }
+            }
+            // Cross has only slot 1 keys, lengths 1 to 12. Snake builds its key from the length,
+            // 1 to 32.
+            for (int led = 1; led <= 12; led++)
+            {
+                AddStoryboard("Teleport_slot1_ledx" + led);
+            }
+            for (int led = 1; led <= 32; led++)
+            {
+                AddStoryboard("Snake_12led_ledx" + led);
+            }
+        }
+
+        /// <summary>
+        /// Adds one storyboard under key. It has no animations: a pass lasts one second, then
+        /// Completed fires, so the effects that restart it from Completed step one colour a second.
+        /// </summary>
+        private void AddStoryboard(string key)
+        {
+            Resources.Add(key, new Storyboard { Duration = new Duration(TimeSpan.FromSeconds(1)) });
         }
 
         /// <summary>

@@ -8,9 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
-using DalriLio.IControl.Devices;
-using DalriLio.DalriLio.IControl;
-using DalriLio.IControl.DevType;
 
 
 namespace DalriLio.Animation

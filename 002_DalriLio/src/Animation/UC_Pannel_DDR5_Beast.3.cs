@@ -14,7 +14,6 @@ using Button = System.Windows.Controls.Button;
 using TextBox = System.Windows.Controls.TextBox;
 using CheckBox = System.Windows.Controls.CheckBox;
 using Orientation = System.Windows.Controls.Orientation;
-using DalriLio.Common;
 using System.Windows.Controls.Primitives;
 using System.IO.Compression;
 

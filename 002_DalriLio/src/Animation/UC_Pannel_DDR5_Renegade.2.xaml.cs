@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows;
 using System.Windows.Media.Animation;
-using DalriLio.Models;
-using DalriLio.BUS;
 
 namespace DalriLio.Animation
 {

@@ -1,5 +1,3 @@
-using DalriLio.Core;
-using DalriLio.Util;
 using System.Windows.Controls;
 
 namespace DalriLio.Animation

@@ -101,7 +101,7 @@ namespace DalriLio.Animation
                 // time and the stop loop above reaches just that one.
                 this.Array_Storyboard[0] = (this.TryFindResource(sMode + "_" + sOption)) as Storyboard;
                 // TryFindResource returns null when no resource is keyed "<sMode>_<sOption>", for
-                // example "meteor_FiveColor" or a mode with an unlisted option. The cast then
+                // example a mode or option outside the ones keyed in the XAML. The cast then
                 // yields null and setting SpeedRatio throws, so every mode and option pair that
                 // reaches this line needs a matching Storyboard resource.
                 this.Array_Storyboard[0].SpeedRatio = speed;
@@ -271,7 +271,7 @@ namespace DalriLio.Animation
                     break;
                 case "meteor":
                     // Meteor has only default and one-colour variants. "FiveColor" hides
-                    // everything, and its storyboard lookup is likely to find nothing.
+                    // everything.
                     if (sOption == "DefaultColor")
                         this.Meteor_default.Visibility = Visibility.Visible;
                     else if (sOption == "OneColor")

@@ -1,4 +1,3 @@
-using DalriLio.Mouse;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,9 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Ribbon;
 
-using DalriLio.Mouse.Packet;
-using DalriLio.Firmware;
-using DalriLio.CustomControl;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 

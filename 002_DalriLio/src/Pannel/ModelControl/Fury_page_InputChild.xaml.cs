@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Controls.Primitives;
-using DalriLio.CustomControl;
 
 namespace DalriLio.Pannel.ModelControl
 {

@@ -4,14 +4,9 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 
-using DalriLio.CustomControl;
 
-using DalriLio.Mouse;
 using Window = System.Windows.Window;
-using DalriLio.Firmware;
-using DalriLio.Mouse.Packet;
 using System.Windows.Threading;
-using DalriLio.Store;
 using System.Media;
 
 namespace DalriLio.Pannel.ModelControl

@@ -1,4 +1,3 @@
-using DalriLio.Firmware;
 using System.Windows;
 using System.Windows.Controls;
 

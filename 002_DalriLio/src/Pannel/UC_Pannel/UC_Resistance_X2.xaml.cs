@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Ribbon;
 using System.Windows.Media.Animation;
 
-using DalriLio.CustomControl;
 
 namespace DalriLio.Pannel.UC_Pannel
 {
