@@ -94,13 +94,13 @@ namespace DalriLio
 
     public class DRAMJsonRoot_DDR5
     {
-        public DRAMCmdObj_DDR5 root { get; set; } = new DRAMCmdObj_DDR5();
+        public DRAMCmdObj_DDR5 root { get; set; }
     }
 
     public class DRAMCmdObj_DDR5
     {
         public string api { get; set; }
-        public Dictionary<string, DRAMCtrlDDR5Obj> ctrl_settings_ddr5 { get; set; } = new Dictionary<string, DRAMCtrlDDR5Obj>();
+        public Dictionary<string, DRAMCtrlDDR5Obj> ctrl_settings_ddr5 { get; set; }
     }
 
     /// <summary>

@@ -1127,7 +1127,7 @@ namespace DalriLio
                                 _UC_DDR4.darknessValue = _DRAMGetDRAMLED.root.ctrl_settings.darkness;
                                 // Meteor and static modes always start at full brightness (100),
                                 // whatever value was saved.
-                                if (_UC_DDR4.sMode == "meteor" || _UC_DDR4.sMode == "static")
+                                if (_UC_DDR4.sMode == "meteor" || _UC_DDR4.sMode == "static_color")
                                 {
                                     _UC_DDR4.brightnessValue = 100;
                                 }

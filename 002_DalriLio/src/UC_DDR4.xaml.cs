@@ -1078,7 +1078,7 @@ namespace DalriLio
                         ini.IniWriteValue("LEDSetting", "Birghtness", brightnessValue.ToString());
                         ini.IniWriteValue("LEDSetting", "Darkness", darknessValue.ToString());
 
-                        if (sOption == "Default")
+                        if (sOption == "DefaultColor")
                         {
                             ini.IniWriteValue("ColorSetting_0", "ColorR_0", "");
                             ini.IniWriteValue("ColorSetting_0", "ColorG_0", "");

@@ -1015,6 +1015,8 @@ namespace DalriLio
             led_numValue = 0;
             directionValue = 1;
             rb_LED_Switch_On.IsChecked = true;
+            // Checked in code, so RB_LED_Switch_Click doesn't run: power saving ends here.
+            bPowerSaving = false;
             rb_Rainbow.IsChecked = true;
             rb_Default.IsChecked = true;
             Slider_Brightness.IsEnabled = true;

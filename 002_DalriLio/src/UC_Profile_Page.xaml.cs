@@ -945,9 +945,10 @@ namespace DalriLio
                 // The result of this deserialize is discarded. Only the later call that receives
                 // the raw string uses the style.
                 JsonClass.JavaScriptDeserialize<DRAMJsonRoot_DDR5>(styleString);
+                // Set before the send, so SendSetting leaves the mask to the line below.
+                bSendCMD = true;
                 DataCenter._MainWindow.SetDRAMLEDObj(styleString);
 
-                bSendCMD = true;
                 DataCenter._MainWindow.waitCount = 0;
                 // Dispatcher.Invoke runs synchronously. The mask is shown and the DDR5 UI has
                 // reloaded before the row highlight below changes.

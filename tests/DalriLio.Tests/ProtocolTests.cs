@@ -60,6 +60,8 @@ namespace DalriLio.Tests
             Assert.Equal(80, slot.brightness);
             Assert.Equal(new List<int> { 0, 255, 0 }, slot.ctrl_color[1]);
             Assert.Equal(new List<int> { 16, 16, 16 }, slot.background_color);
+            // With no saved lighting, SetDRAMLEDObj falls back to its defaults on a null list.
+            Assert.Null(JsonClass.JavaScriptDeserialize<DRAMJsonRoot_DDR5>("{\"root\":{\"api\":\"get_dram_led\"}}").root.ctrl_settings_ddr5);
         }
 
         [Fact]
@@ -67,6 +69,8 @@ namespace DalriLio.Tests
         {
             // Built as UC_DDR5.SendSetting builds it for "ctrl": brightness is passed before speed.
             DRAMJsonRoot_DDR5 command = new DRAMJsonRoot_DDR5();
+            command.root = new DRAMCmdObj_DDR5();
+            command.root.ctrl_settings_ddr5 = new Dictionary<string, DRAMCtrlDDR5Obj>();
             command.root.api = "set_dram_led";
             var colors = new List<List<int>> { new List<int> { 255, 0, 0 }, new List<int> { 0, 0, 255 } };
             command.root.ctrl_settings_ddr5.Add("slot_0", new DRAMCtrlDDR5Obj(0, "breath", "ctrl", 1, 5, 80, 60, 2, true, colors, new List<int> { 16, 16, 16 }, 12));
