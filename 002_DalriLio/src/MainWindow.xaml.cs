@@ -317,7 +317,7 @@ namespace DalriLio
 
         private void Hyperlink_Privacy_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start(new ProcessStartInfo((sender as System.Windows.Documents.Hyperlink).NavigateUri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo((sender as System.Windows.Documents.Hyperlink).NavigateUri.AbsoluteUri) { UseShellExecute = true });
         }
 
         /// <summary>
