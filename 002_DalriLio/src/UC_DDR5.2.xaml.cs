@@ -476,13 +476,13 @@ namespace DalriLio
             }
             else if(tempIndeBall != null)
             {
-                // Per-LED tags run across units of 12 LEDs. Adding 1 and dividing by 12 puts tags
-                // 11, 23, 35 and 47 one unit too high, so they are pulled back one. For example,
-                // tag 23 gives (24/12)=2, then 1, so ballIndex is 23-12=11; tag 13 gives 14/12=1,
-                // so ballIndex is 1.
+                // Per-LED tags run across units of 12 LEDs. Adding 1 and dividing by 12 puts the
+                // last tag of each unit (11, 23, ... 95) one unit too high, so it is pulled back
+                // one. For example, tag 23 gives (24/12)=2, then 1, so ballIndex is 23-12=11; tag
+                // 13 gives 14/12=1, so ballIndex is 1.
                 int nuitIndex = (Convert.ToInt32(tempIndeBall.Tag) + 1) / 12;
                 int ballIndex = 0;
-                if(Convert.ToInt32(tempIndeBall.Tag) == 11 || Convert.ToInt32(tempIndeBall.Tag) == 23 || Convert.ToInt32(tempIndeBall.Tag) == 35 || Convert.ToInt32(tempIndeBall.Tag) == 47)
+                if(Convert.ToInt32(tempIndeBall.Tag) % 12 == 11)
                 {
                     nuitIndex -= 1;
                 }

@@ -118,6 +118,8 @@ namespace DalriLio
                 {
                     this.number_colorsValue--;
                 }
+                // Cleared as in the On branch, so the next colour pick does not recolour this ball.
+                this.tempColorBall = null;
             }
             else if (button.Name == "bt_ColorSequence_On")
             {

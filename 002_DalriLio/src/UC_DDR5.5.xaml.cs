@@ -79,17 +79,14 @@ namespace DalriLio
                 tempList.Add(ColorPalette.GetCurrentRGB[1]);
                 tempList.Add(ColorPalette.GetCurrentRGB[2]);
                 
-                // Tags run 0..47 in blocks of 12, one block per module. Adding 1 before dividing
+                // Tags run 0..95 in blocks of 12, one block per module. Adding 1 before dividing
                 // makes the last tag of each block land in the next block, so the check below
                 // steps it back. Example: tag 23 gives 24/12 = 2, corrected to 1, row 23 - 12 =
                 // 11.
                 int current_independence = (Convert.ToInt32(this.tempIndeBall.Tag) + 1) / 12;//an led has 12 zone, tag count in total
                 int current_independence_row = 0;
 
-                // Only tags 11, 23, 35 and 47 are stepped back, so the mapping holds just for four
-                // blocks of 12; a tag of 59 would map to block 5, row -1.
-                if (((Convert.ToInt32(this.tempIndeBall.Tag) == 11) || (Convert.ToInt32(this.tempIndeBall.Tag) == 23)) ||
-                    ((Convert.ToInt32(this.tempIndeBall.Tag) == 35) || (Convert.ToInt32(this.tempIndeBall.Tag) == 47)))
+                if (Convert.ToInt32(this.tempIndeBall.Tag) % 12 == 11)
                 {
                     current_independence--;
                 }
@@ -443,10 +440,11 @@ namespace DalriLio
 
         /// <summary>
         /// Shows and enables the controls the mode of button rbName uses: the setting groups as
-        /// CheckMode shows them for that mode, the sliders, the direction and the three
-        /// options. It reads only rbName, because Rb_Mode_Click calls it
-        /// before SettingMode_Default has put the new mode in sMode. An empty or unknown name, as
-        /// CheckMode passes for "all_off", changes nothing, so what "all_off" turned off stays off.
+        /// CheckMode shows them for that mode, the sliders, the direction and the options
+        /// (Independent only for static_color and breath). It reads only rbName, because
+        /// Rb_Mode_Click calls it before SettingMode_Default has put the new mode in sMode. An
+        /// empty or unknown name, as CheckMode passes for "all_off", changes nothing, so what
+        /// "all_off" turned off stays off.
         /// </summary>
         private void SettingMode_Enable(string rbName)
         {
@@ -510,7 +508,8 @@ namespace DalriLio
             rb_DirectionRight.IsEnabled = true;
             rb_Default.IsEnabled = true;
             rb_ColorSequence.IsEnabled = true;
-            rb_Independent.IsEnabled = true;
+            // Only these two modes have per-LED colours: a preview layer and a command for them.
+            rb_Independent.IsEnabled = mode == "static_color" || mode == "breath";
         }
 
         /// <summary>

@@ -909,9 +909,15 @@ namespace DalriLio
                 DataCenter._MainWindow._UC_DDR5.ir_dealyValuue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.ir_delay;
                 DataCenter._MainWindow._UC_DDR5.led_numValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.led_number;
                 DataCenter._MainWindow._UC_DDR5.number_colorsValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.number_colors;
-                // color_tableValue is reset to an empty list even when ctrl_color is null. A
+                // The colour sequence is entry 0's color_table, read as SetDRAMLEDObj reads it: a
+                // table of 10 colours as is, any other length as its first colour alone. A
                 // restored style without colours leaves an empty table, not the previous one.
                 DataCenter._MainWindow._UC_DDR5.color_tableValue = new List<List<int>>();
+                List<List<int>> _color_table = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.color_table;
+                if (_color_table != null)
+                {
+                    DataCenter._MainWindow._UC_DDR5.color_tableValue = _color_table.Count == 10 ? _color_table : new List<List<int>> { _color_table.ElementAt(0) };
+                }
                 // The null check reads only entry 0's ctrl_color, but the loop below reads
                 // ctrl_color for every entry. A later entry with a null list would still throw.
                 if (_Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.ctrl_color != null)

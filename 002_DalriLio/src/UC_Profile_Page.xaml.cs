@@ -259,12 +259,11 @@ namespace DalriLio
             Log.RecordLogWriter("[Profile] >> Add new profile", false);
             total_profiles++;
 
-            // The new profile is saved as the current Index using the count from before
-            // AddProfileInRow increments it. With 3 existing rows, Index is saved as 3 while the
-            // new row is numbered 4.
-            rowIndex = createdCount_profiles;
+            // The new profile is saved as the current Index under the 1-based number that
+            // AddProfileInRow gives its row: with 3 existing rows, the new row and Index are 4.
+            rowIndex = createdCount_profiles + 1;
 
-            Profile_Save("Profile", "Index", createdCount_profiles.ToString());
+            Profile_Save("Profile", "Index", rowIndex.ToString());
             Profile_Save("Profile", "Total", total_profiles.ToString());
 
             // tempFileName is only assigned here. Nothing in this file reads it.
