@@ -104,12 +104,12 @@ namespace DalriLio.Animation
                                 Dynamic_slot3_color1.Fill = (new SolidColorBrush(defaultColor[round]));
                                 Dynamic_slot4_color1.Fill = (new SolidColorBrush(defaultColor[round]));
 
-                                // The wrap for color2 is fixed at ten entries and does not look at
-                                // number_colorValue. At round 4, color1 takes entry 4 and color2
-                                // takes entry 5. Only at round 9 does color2 go back to entry 0.
-                                // So whenever round is below 9, defaultColor must also hold entry
+                                // The wrap for color2 follows number_colorValue. At round 4,
+                                // color1 takes entry 4 and color2 takes entry 5. Only at the last
+                                // colour does color2 go back to entry 0. So whenever round is
+                                // below number_colorValue - 1, defaultColor must also hold entry
                                 // round + 1.
-                                if ((round + 1) < 10)
+                                if ((round + 1) < number_colorValue)
                                 {
                                     Dynamic_slot1_color2.Fill = (new SolidColorBrush(defaultColor[round + 1]));
                                     Dynamic_slot2_color2.Fill = (new SolidColorBrush(defaultColor[round + 1]));
@@ -118,7 +118,7 @@ namespace DalriLio.Animation
                                 }
                                 else
                                 {
-                                    // Reached only when round is 9 or more, and it reuses the
+                                    // Reached only at the last colour, and it reuses the
                                     // first entry as the following colour.
                                     Dynamic_slot1_color2.Fill = (new SolidColorBrush(defaultColor[0]));
                                     Dynamic_slot2_color2.Fill = (new SolidColorBrush(defaultColor[0]));
@@ -133,11 +133,11 @@ namespace DalriLio.Animation
                                 Dynamic_slot3_color1.Fill = (new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round).ElementAt(2)))));
                                 Dynamic_slot4_color1.Fill = (new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round).ElementAt(2)))));
 
-                                // Uses the same fixed ten-entry wrap as the "ctrl" branch.
-                                // Whenever round is below 9, color_table must hold at least round
-                                // + 2 entries, each with three elements, for the ElementAt(round +
-                                // 1) reads below.
-                                if ((round + 1) < 10)
+                                // Uses the same number_colorValue wrap as the "ctrl" branch.
+                                // Whenever round is below number_colorValue - 1, color_table must
+                                // hold at least round + 2 entries, each with three elements, for
+                                // the ElementAt(round + 1) reads below.
+                                if ((round + 1) < number_colorValue)
                                 {
                                     Dynamic_slot1_color2.Fill = (new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round+1).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(2)))));
                                     Dynamic_slot2_color2.Fill = (new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round+1).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(2)))));
@@ -146,7 +146,7 @@ namespace DalriLio.Animation
                                 }
                                 else
                                 {
-                                    // Reached only when round is 9 or more. color2 then takes
+                                    // Reached only at the last colour. color2 then takes
                                     // entry 0 of color_table, which must therefore hold three
                                     // elements as well.
                                     Dynamic_slot1_color2.Fill = (new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(0).ElementAt(0)), Convert.ToByte(color_table.ElementAt(0).ElementAt(1)), Convert.ToByte(color_table.ElementAt(0).ElementAt(2)))));
