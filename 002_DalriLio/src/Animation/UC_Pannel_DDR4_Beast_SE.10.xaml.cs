@@ -202,9 +202,9 @@ namespace DalriLio.Animation
                         Firework_slot4_led.Fill = new SolidColorBrush(System.Windows.Media.Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_3).ElementAt(0)),
                                                                                            Convert.ToByte(color_table.ElementAt(round_3).ElementAt(1)),
                                                                                            Convert.ToByte(color_table.ElementAt(round_3).ElementAt(2))));
-                        Firework_slot4_reverse_led.Fill = new SolidColorBrush(System.Windows.Media.Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_0).ElementAt(0)),
-                                                                                                   Convert.ToByte(color_table.ElementAt(round_0).ElementAt(1)),
-                                                                                                   Convert.ToByte(color_table.ElementAt(round_0).ElementAt(2))));
+                        Firework_slot4_reverse_led.Fill = new SolidColorBrush(System.Windows.Media.Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_3).ElementAt(0)),
+                                                                                                   Convert.ToByte(color_table.ElementAt(round_3).ElementAt(1)),
+                                                                                                   Convert.ToByte(color_table.ElementAt(round_3).ElementAt(2))));
                         // The animation is restarted only after both LEDs have been recoloured, so
                         // the new cycle plays with the updated colours.
                         aStoryboard[3].Begin();

@@ -108,10 +108,9 @@ namespace DalriLio.Animation
                         return;
                     case "firework":
                         this.Firework_slot2_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(this.color_table.ElementAt(this.round_1).ElementAt(0)), Convert.ToByte(this.color_table.ElementAt(this.round_1).ElementAt(1)), Convert.ToByte(this.color_table.ElementAt(this.round_1).ElementAt(2))));
-                        // The reverse LED takes its colour from round_0, not round_1. This handler
-                        // does not change round_0, so that LED keeps the colour from whatever
-                        // index round_0 holds while the forward LED moves on.
-                        this.Firework_slot2_reverse_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(this.color_table.ElementAt(this.round_0).ElementAt(0)), Convert.ToByte(this.color_table.ElementAt(this.round_0).ElementAt(1)), Convert.ToByte(this.color_table.ElementAt(this.round_0).ElementAt(2))));
+                        // The reverse LED takes its colour from round_1, so it moves on together
+                        // with the forward LED.
+                        this.Firework_slot2_reverse_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(this.color_table.ElementAt(this.round_1).ElementAt(0)), Convert.ToByte(this.color_table.ElementAt(this.round_1).ElementAt(1)), Convert.ToByte(this.color_table.ElementAt(this.round_1).ElementAt(2))));
                         // Begin runs only after both fills are set, so the restarted cycle starts
                         // with the new colours already applied.
                         this.aStoryboard[1].Begin();

@@ -65,10 +65,9 @@ namespace DalriLio.Animation
                     case "firework":
 
                         Firework_slot3_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_2).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_2).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_2).ElementAt(2))));
-                        // The reverse LED takes its color from round_0, not round_2. It therefore
-                        // follows whatever index round_0 holds, and this handler does not advance
-                        // that index.
-                        Firework_slot3_reverse_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_0).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_0).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_0).ElementAt(2))));
+                        // The reverse LED takes its color from round_2, so it moves on together
+                        // with the forward LED.
+                        Firework_slot3_reverse_led.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round_2).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round_2).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round_2).ElementAt(2))));
                         aStoryboard[2].Begin();
                         break;
                     // Ecg recolors its LED without restarting the storyboard.
