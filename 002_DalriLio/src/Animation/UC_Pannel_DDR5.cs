@@ -105,13 +105,12 @@ namespace DalriLio.Animation
                                 Dynamic_slot3_color1.Fill = new SolidColorBrush(defaultColor[round]);
                                 Dynamic_slot4_color1.Fill = new SolidColorBrush(defaultColor[round]);
 
-                                // The next index is compared with a fixed 10, not with
-                                // number_colorValue. For round 0..8, color2 takes
-                                // defaultColor[round + 1]. At round 9 it takes defaultColor[0].
-                                // With number_colorValue = 4, round reaches at most 3, so color2
-                                // is always defaultColor[round + 1], up to defaultColor[4]. That
-                                // fifth entry is read even though round itself never gets there.
-                                if (round+1 < 10)
+                                // The next index is compared with number_colorValue. color2
+                                // takes defaultColor[round + 1] until the last round of the
+                                // cycle, where it takes defaultColor[0]. With
+                                // number_colorValue = 4, color2 goes through defaultColor[1],
+                                // [2], [3] and then [0].
+                                if (round+1 < number_colorValue)
                                 {
                                     Dynamic_slot1_color2.Fill = new SolidColorBrush(defaultColor[round + 1]);
                                     Dynamic_slot2_color2.Fill = new SolidColorBrush(defaultColor[round + 1]);
@@ -120,7 +119,7 @@ namespace DalriLio.Animation
                                 }
                                 else
                                 {
-                                    // Reached only when round is 9 or more, so the second color
+                                    // Reached only on the last round of the cycle, so the second color
                                     // wraps to the first default color.
                                     Dynamic_slot1_color2.Fill = new SolidColorBrush(defaultColor[0]);
                                     Dynamic_slot2_color2.Fill = new SolidColorBrush(defaultColor[0]);
@@ -137,11 +136,11 @@ namespace DalriLio.Animation
                                 Dynamic_slot3_color1.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round).ElementAt(2))));
                                 Dynamic_slot4_color1.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round).ElementAt(2))));
 
-                                // As in the "ctrl" case, the test is against 10. color2 reads
-                                // color_table entry round + 1 whenever round is below 9.
-                                // color_table must therefore hold an entry at round + 1 in that
-                                // range, or ElementAt throws.
-                                if (round + 1 < 10)
+                                // As in the "ctrl" case, the test is against number_colorValue.
+                                // color2 reads color_table entry round + 1 except on the last
+                                // round of the cycle. color_table must therefore hold
+                                // number_colorValue entries, or ElementAt throws.
+                                if (round + 1 < number_colorValue)
                                 {
                                     Dynamic_slot1_color2.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round+1).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(2))));
                                     Dynamic_slot2_color2.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(round+1).ElementAt(0)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(1)), Convert.ToByte(color_table.ElementAt(round+1).ElementAt(2))));
@@ -150,7 +149,7 @@ namespace DalriLio.Animation
                                 }
                                 else
                                 {
-                                    // At round 9 the second color comes back to entry 0 of
+                                    // On the last round the second color comes back to entry 0 of
                                     // color_table.
                                     Dynamic_slot1_color2.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(0).ElementAt(0)), Convert.ToByte(color_table.ElementAt(0).ElementAt(1)), Convert.ToByte(color_table.ElementAt(0).ElementAt(2))));
                                     Dynamic_slot2_color2.Fill = new SolidColorBrush(Color.FromRgb(Convert.ToByte(color_table.ElementAt(0).ElementAt(0)), Convert.ToByte(color_table.ElementAt(0).ElementAt(1)), Convert.ToByte(color_table.ElementAt(0).ElementAt(2))));
