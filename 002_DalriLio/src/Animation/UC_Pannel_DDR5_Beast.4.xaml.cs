@@ -191,11 +191,9 @@ namespace DalriLio.Animation
                     Dynamic_slot2_color1.Fill = new SolidColorBrush(defaultColor[round]);
                     Dynamic_slot3_color1.Fill = new SolidColorBrush(defaultColor[round]);
                     Dynamic_slot4_color1.Fill = new SolidColorBrush(defaultColor[round]);
-                    // The lookahead wraps to index 0 only when round + 1 reaches 10, not when it
-                    // reaches number_colorValue. For example, round 9 pairs with entry 0, and
-                    // round 3 pairs with entry 4. Any round + 1 below 10 is read directly, so
-                    // defaultColor must have an entry there.
-                    if ((round + 1) < 10)
+                    // The lookahead wraps to index 0 when round + 1 reaches number_colorValue.
+                    // For example, with four colours round 3 pairs with entry 0.
+                    if ((round + 1) < number_colorValue)
                     {
                         Dynamic_slot1_color2.Fill = new SolidColorBrush(defaultColor[round + 1]);
                         Dynamic_slot2_color2.Fill = new SolidColorBrush(defaultColor[round + 1]);
@@ -229,9 +227,10 @@ namespace DalriLio.Animation
                         Color.FromRgb(Convert.ToByte(color_table[round].ElementAt(0).ToString()),
                                       Convert.ToByte(color_table[round].ElementAt(1).ToString()),
                                       Convert.ToByte(color_table[round].ElementAt(2).ToString())));
-                    // Same lookahead as the preset branch: entry round + 1 is used while it is
-                    // below 10, otherwise entry 0. For example, round 9 pairs with entry 0.
-                    if ((round + 1) < 10)
+                    // Lookahead for the user palette: entry round + 1 is used while it is below
+                    // number_colorValue, otherwise entry 0. For example, with three colours round 2
+                    // pairs with entry 0.
+                    if ((round + 1) < number_colorValue)
                     {
                         Dynamic_slot1_color2.Fill = new SolidColorBrush(
                             Color.FromRgb(Convert.ToByte(color_table[round + 1].ElementAt(0).ToString()),
