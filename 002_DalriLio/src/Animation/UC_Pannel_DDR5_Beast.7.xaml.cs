@@ -75,9 +75,12 @@ namespace DalriLio.Animation
                         Slide_10round.Visibility = Visibility.Visible;
                         SetStorySource(Mode, length, _Direction);
                     }
-                    // The handlers are added each time SetDirection runs. If the same storyboard
-                    // instances come back, the handlers stack up and run more than once per
-                    // completion.
+                    // The handlers are removed before they are added, so when the same storyboard
+                    // instances come back the handlers do not stack up.
+                    aStoryboard[0].Completed -= new EventHandler(StoryboardCompleted_0);
+                    aStoryboard[1].Completed -= new EventHandler(StoryboardCompleted_1);
+                    aStoryboard[2].Completed -= new EventHandler(StoryboardCompleted_2);
+                    aStoryboard[3].Completed -= new EventHandler(StoryboardCompleted_3);
                     aStoryboard[0].Completed += new EventHandler(StoryboardCompleted_0);
                     aStoryboard[1].Completed += new EventHandler(StoryboardCompleted_1);
                     aStoryboard[2].Completed += new EventHandler(StoryboardCompleted_2);
@@ -94,6 +97,10 @@ namespace DalriLio.Animation
                         Wind_10round.Visibility = Visibility.Visible;;
                         SetStorySource(Mode, length, _Direction);
                     }
+                    aStoryboard[0].Completed -= new EventHandler(StoryboardCompleted_0);
+                    aStoryboard[1].Completed -= new EventHandler(StoryboardCompleted_1);
+                    aStoryboard[2].Completed -= new EventHandler(StoryboardCompleted_2);
+                    aStoryboard[3].Completed -= new EventHandler(StoryboardCompleted_3);
                     aStoryboard[0].Completed += new EventHandler(StoryboardCompleted_0);
                     aStoryboard[1].Completed += new EventHandler(StoryboardCompleted_1);
                     aStoryboard[2].Completed += new EventHandler(StoryboardCompleted_2);
@@ -110,6 +117,10 @@ namespace DalriLio.Animation
                         Lightspeed_10round.Visibility = Visibility.Visible;
                         SetStorySource(Mode, length, _Direction);
                     }
+                    aStoryboard[0].Completed -= new EventHandler(StoryboardCompleted_0);
+                    aStoryboard[1].Completed -= new EventHandler(StoryboardCompleted_1);
+                    aStoryboard[2].Completed -= new EventHandler(StoryboardCompleted_2);
+                    aStoryboard[3].Completed -= new EventHandler(StoryboardCompleted_3);
                     aStoryboard[0].Completed += new EventHandler(StoryboardCompleted_0);
                     aStoryboard[1].Completed += new EventHandler(StoryboardCompleted_1);
                     aStoryboard[2].Completed += new EventHandler(StoryboardCompleted_2);
@@ -132,6 +143,10 @@ namespace DalriLio.Animation
                         aStoryboard[2] = TryFindResource("Rain_slot3") as Storyboard;
                         aStoryboard[3] = TryFindResource("Rain_slot4") as Storyboard;
                     }
+                    aStoryboard[0].Completed -= new EventHandler(StoryboardCompleted_0);
+                    aStoryboard[1].Completed -= new EventHandler(StoryboardCompleted_1);
+                    aStoryboard[2].Completed -= new EventHandler(StoryboardCompleted_2);
+                    aStoryboard[3].Completed -= new EventHandler(StoryboardCompleted_3);
                     aStoryboard[0].Completed += new EventHandler(StoryboardCompleted_0);
                     aStoryboard[1].Completed += new EventHandler(StoryboardCompleted_1);
                     aStoryboard[2].Completed += new EventHandler(StoryboardCompleted_2);
@@ -180,12 +195,14 @@ namespace DalriLio.Animation
                         // The countdown storyboard reports its completion through
                         // StoryboardCompleted, unlike the per-slot handlers used by the other
                         // modes.
+                        Array_Storyboard[11].Completed -= new EventHandler(StoryboardCompleted);
                         Array_Storyboard[11].Completed += new EventHandler(StoryboardCompleted);
                     }
                     else
                     {
                         Countdown_10round.Visibility = Visibility.Visible;
                         Array_Storyboard[11] = TryFindResource("Countdown_10round") as Storyboard;
+                        Array_Storyboard[11].Completed -= new EventHandler(StoryboardCompleted);
                         Array_Storyboard[11].Completed += new EventHandler(StoryboardCompleted);
                     }
                     break;
