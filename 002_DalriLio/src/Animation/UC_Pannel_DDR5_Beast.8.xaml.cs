@@ -21,6 +21,7 @@ namespace DalriLio.Animation
         /// </summary>
         private void SetPathFill(string _mode, int _length, int _slot, List<List<int>> _color_table)
         {
+            List<List<int>> color_table = _color_table;
             // The string comparison is ordinal and case-sensitive. Any mode other than exactly
             // "running", including null, leaves every shape untouched, so this check must stay
             // ahead of the length switch.
