@@ -20,6 +20,7 @@ namespace DalriLio.Animation
         /// </summary>
         private void JudgementLengthSlotBG(string _mode, int _length, int _slotNum, List<List<int>> _color_table)
         {
+            List<List<int>> color_table = _color_table;
             // Only the exact, case-sensitive string "running" does anything. Any other mode,
             // including null or "Running", leaves every segment as it was.
             if (_mode == "running") {
