@@ -98,7 +98,10 @@ namespace DalriLio.Animation
 				// The storyboard kept in this slot is the one the next call stops. Replacing it
 				// here means the earlier storyboard is no longer tracked by this control.
 				this.Array_Storyboard[0] = (this.TryFindResource(sMode + "_" + sOption) as Storyboard);
-				this.Array_Storyboard[0].SpeedRatio = speed;
+				if (this.Array_Storyboard[0] != null)
+				{
+					this.Array_Storyboard[0].SpeedRatio = speed;
+				}
 			}
 			// An unrecognised mode or option shows nothing, because every element was hidden
 			// above. The storyboard found for it is still started at the end of the method.
@@ -293,8 +296,8 @@ namespace DalriLio.Animation
 			}
 			// This is the single start point for every mode except meteor, which also starts here
 			// a second time. For "all_off", the slot still holds the storyboard left from the
-			// previous call.
-			if (this.Array_Storyboard[0] != null)
+			// previous call, which is not started again.
+			if (sMode != "all_off" && this.Array_Storyboard[0] != null)
 			{
 				this.Array_Storyboard[0].Begin();
 			}
