@@ -296,6 +296,7 @@ namespace DalriLio.Animation
                     // still comes from colour 0, so a near-black colour 0 hides it.
                     Static_one.Visibility = Visibility.Visible;
                     Static_one.Fill = new SolidColorBrush(Color.FromArgb(alpha0, 125, 125, 125));
+                    Array_Storyboard[0] = null;
                     break;
             }
 
