@@ -121,7 +121,10 @@ namespace DalriLio.Animation
                 Array_Storyboard[0] = this.TryFindResource(sMode + '_' + sOption) as Storyboard;
                 // SpeedRatio scales the storyboard's clock. A value of 2.0 plays it twice as fast
                 // and 0.5 plays it at half speed.
-                Array_Storyboard[0]    .SpeedRatio = speed;
+                if (Array_Storyboard[0] != null)
+                {
+                    Array_Storyboard[0].SpeedRatio = speed;
+                }
 
             }
 
@@ -306,8 +309,8 @@ namespace DalriLio.Animation
                     break;
             }
             // all_off skips the lookup, so the slot still holds the storyboard from the previous
-            // call. That storyboard is started again here.
-            if (Array_Storyboard[0] != null)
+            // call. That storyboard is not started again here.
+            if (sMode != "all_off" && Array_Storyboard[0] != null)
             {
                 Array_Storyboard[0].Begin();
 
