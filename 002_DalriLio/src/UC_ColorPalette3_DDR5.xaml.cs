@@ -107,7 +107,7 @@ namespace DalriLio
         {
             ColorPalette_Focus = false;
             ParseCirclePoint(e.GetPosition(this.Image_ColorPalette).X, e.GetPosition(this.Image_ColorPalette).Y);
-            ParseRectanglePoint(181);
+            ParseRectanglePoint(BrightnessOffest * Rectangle_Brightness.Width);
             SyncColorBlock();
         }
 
@@ -136,7 +136,8 @@ namespace DalriLio
         private void Rectangle_Brightness_PreviewMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             ColorPalette_Focus = false;
-            ParseRectanglePoint(e.GetPosition(this.Rectangle_Brightness).Y);
+            BrightnessBar_Focus = true;
+            ParseRectanglePoint(e.GetPosition(this.Rectangle_Brightness).X);
             SyncColorBlock();
         }
 
@@ -261,6 +262,11 @@ namespace DalriLio
                 {
                     value = 255;
                     (sender as System.Windows.Controls.TextBox).Text = "255";
+                }
+                if (value < 0)
+                {
+                    value = 0;
+                    (sender as System.Windows.Controls.TextBox).Text = "0";
                 }
                 // Filling blank boxes with "0" raises TextChanged for those boxes as well, while
                 // they still parse as valid numbers.
