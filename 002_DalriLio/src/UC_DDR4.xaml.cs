@@ -628,6 +628,12 @@ namespace DalriLio
             oldFileName = ini.IniReadValue("FileName", "Profile_" + rowIndex);
             tempFileName = TextBox_Modify_Profile_FileName.Text;
 
+            if (tempFileName == "")
+            {
+                tempFileName = oldFileName;
+                return;
+            }
+
             if (Check_File_Exists(oldFileName))
             {
                 if (Check_File_Exists(tempFileName))
@@ -643,6 +649,7 @@ namespace DalriLio
                     catch
                     {
                         Log.RecordLogWriter("Change file name of profile fail", true);
+                        tempFileName = oldFileName;
                     }
                 }
                 else
@@ -654,10 +661,11 @@ namespace DalriLio
                     catch
                     {
                         Log.RecordLogWriter("Change file name of profile fail", true);
+                        tempFileName = oldFileName;
                     }
                 }
-                // The index entry is written even when the move failed, as long as the old file
-                // existed.
+                // The index entry is written as long as the old file existed; after a failed move
+                // it keeps the old name.
                 ini.IniWriteValue("FileName", "Profile_" + rowIndex, tempFileName);
             }
             else
@@ -930,22 +938,32 @@ namespace DalriLio
                         {
                             total_profiles = Convert.ToInt32(ini.IniReadValue("CurrentProfileIndex", "All"));
                             CurrentProfileIndex = Convert.ToInt32(ini.IniReadValue("CurrentProfileIndex", "Index"));
+                            int storedIndex = CurrentProfileIndex;
+                            CurrentProfileIndex = 0;
+                            ini.IniWriteValue("CurrentProfileIndex", "Index", CurrentProfileIndex.ToString());
 
                             for (int i = 0; i < total_profiles; i++)
                             {
                                 // Entries whose file is gone are blanked, so they are skipped on
-                                // later loads. Rows for the remaining entries are still numbered
-                                // consecutively.
+                                // later loads. The remaining entries move up so their keys match
+                                // the consecutive row numbers.
                                 if (ini.IniReadValue("FileName", "Profile_" + (i + 1)) != "")
                                 {
                                     tempFileName = ini.IniReadValue("FileName", "Profile_" + (i + 1));
                                     if (Check_File_Exists(tempFileName) == true)
                                     {
+                                        ini.IniWriteValue("FileName", "Profile_" + (i + 1), null);
+                                        ini.IniWriteValue("FileName", "Profile_" + (createdCount_profiles + 1), tempFileName);
+                                        if ((i + 1) == storedIndex)
+                                        {
+                                            CurrentProfileIndex = createdCount_profiles + 1;
+                                            ini.IniWriteValue("CurrentProfileIndex", "Index", CurrentProfileIndex.ToString());
+                                        }
                                         AddProfileInRow();
 
                                         // A profile saved for a different number of modules cannot
                                         // be applied, so the current index is cleared instead.
-                                        if ((i + 1) == Convert.ToInt32(ini.IniReadValue("CurrentProfileIndex", "Index")))
+                                        if ((i + 1) == storedIndex)
                                         {
                                             int profile_LED_DeviceCount = Convert.ToInt32(new INI(tempFileName + ".cfg").IniReadValue("LEDInfo", "DeviceCount"));
                                             if (profile_LED_DeviceCount != DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count)
@@ -961,6 +979,8 @@ namespace DalriLio
                                     }
                                 }
                             }
+                            total_profiles = createdCount_profiles;
+                            ini.IniWriteValue("CurrentProfileIndex", "All", total_profiles.ToString());
                         }
                     }
                     else
@@ -1045,6 +1065,8 @@ namespace DalriLio
             {
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     INI ini = new INI("ProfileIndex.cfg");
 
                     ini.IniWriteValue("CurrentProfileIndex", "All", total_profiles.ToString());
@@ -1222,6 +1244,11 @@ namespace DalriLio
                         // Cleared so a later call does not write into this profile again unless a
                         // name is set first.
                         tempFileName = "";
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.RecordLogWriter(ex.ToString(), true);
                     }
                 }));
 
@@ -3533,6 +3560,7 @@ namespace DalriLio
                     try
                     {
                         _DRAM_colors = new Dictionary<string, DRAMCtrlColorObj>();
+                        bool bCheckAMD = false;
                         for (int i = 0; i < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i++)
                         {
                             List<List<int>> bTemp = new List<List<int>>();
@@ -3558,20 +3586,23 @@ namespace DalriLio
                                 }
                             }
 
-                            // When a slot swap was seen earlier, the second and third devices are
-                            // inserted in exchanged order (positions 2 then 1). The dictionary
-                            // then follows the same ascending-slot order used elsewhere. This only
-                            // lines up for four or fewer modules.
+                            // When a slot swap was seen earlier, each adjacent pair whose next key
+                            // number is lower is inserted in exchanged order. The dictionary then
+                            // follows the same ascending-slot order used elsewhere.
                             if (bAMD == true)
                             {
-                                if (i == 1)
+                                string[] sArray_DRAM_key0 = DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i).Key.Split('_');
+                                string[] sArray_DRAM_key1 = (i + 1 < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count) ? DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i + 1).Key.Split('_') : new string[0];
+                                if (bCheckAMD == false && sArray_DRAM_key0.Length >= 2 && sArray_DRAM_key1.Length >= 2 && Convert.ToInt32(sArray_DRAM_key1[1]) < Convert.ToInt32(sArray_DRAM_key0[1]))
                                 {
+                                    bCheckAMD = true;
                                     _DRAM_colors.Add(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i + 1).Key,
                                         new DRAMCtrlColorObj(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i + 1).Value.index, bTemp)
                                     );
                                 }
-                                else if (i == 2)
+                                else if (bCheckAMD == true)
                                 {
+                                    bCheckAMD = false;
                                     _DRAM_colors.Add(
                                         DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i - 1).Key,
                                         new DRAMCtrlColorObj(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i - 1).Value.index, bTemp)
