@@ -26,7 +26,7 @@ namespace DalriLio
                 {
                     // "all_off" builds one entry per module already known in _dic_SE, so nothing
                     // is sent for modules when _dic_SE is empty.
-                    for (int i_index = 0; i_index < DataCenter._MainWindow._dic_SE.Count; i_index++)
+                    for (int i_index = 0; DataCenter._MainWindow._dic_SE != null && i_index < DataCenter._MainWindow._dic_SE.Count; i_index++)
                     {
                         DRAMCtrlDDR5Obj Ctrl_SE_Obj = new DRAMCtrlDDR5Obj(DataCenter._MainWindow._dic_SE.ElementAt(i_index).Value.index, sMode);
                         JcmdRoot_DDR5.root.ctrl_settings_ddr5.Add(DataCenter._MainWindow._dic_SE.ElementAt(i_index).Key, Ctrl_SE_Obj);
@@ -163,7 +163,7 @@ namespace DalriLio
 
                 // bSendCMD set by the profile page skips the waiting mask for this one send and is
                 // cleared, so the following send shows the mask again.
-                if (!DataCenter._Profile_Page.bSendCMD)
+                if (DataCenter._Profile_Page == null || !DataCenter._Profile_Page.bSendCMD)
                 {
                     DataCenter._MainWindow.waitCount = 0;
                     this.Dispatcher.Invoke(
