@@ -26,7 +26,7 @@ namespace DalriLio
         }
 
         /// <summary>
-        /// Fills the slot list from the main window's table on first use and then shows the first
+        /// Fills the slot list from the main window's table on first use and then shows the selected
         /// slot.
         /// </summary>
         public void InitXMP()
@@ -68,9 +68,14 @@ namespace DalriLio
                     }
                 }
             }
-            // Every call redraws position 0 even if the combo box currently shows a different
-            // slot, so the selection and the shown values can differ after a repeated InitXMP.
+            // Every call redraws the slot the combo box currently shows, falling back to position 0
+            // when nothing is selected.
             int index = 0;
+            var _Selected = cb_Choose_Slot.SelectedItem as ComboBoxItem;
+            if (_Selected != null && _Selected.Tag is int)
+            {
+                index = (int)_Selected.Tag;
+            }
             UpdateUI(index);      
         }
 
