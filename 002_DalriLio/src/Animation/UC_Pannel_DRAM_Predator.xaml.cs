@@ -101,10 +101,12 @@ namespace DalriLio.Animation
                 // time and the stop loop above reaches just that one.
                 this.Array_Storyboard[0] = (this.TryFindResource(sMode + "_" + sOption)) as Storyboard;
                 // TryFindResource returns null when no resource is keyed "<sMode>_<sOption>", for
-                // example a mode or option outside the ones keyed in the XAML. The cast then
-                // yields null and setting SpeedRatio throws, so every mode and option pair that
-                // reaches this line needs a matching Storyboard resource.
-                this.Array_Storyboard[0].SpeedRatio = speed;
+                // example a mode or option outside the ones keyed in the XAML. The layer is then
+                // shown without animation.
+                if (this.Array_Storyboard[0] != null)
+                {
+                    this.Array_Storyboard[0].SpeedRatio = speed;
+                }
             }
 
             // Any mode or option not matched below leaves everything hidden. Its storyboard is
@@ -294,10 +296,9 @@ namespace DalriLio.Animation
                     break;
             }  
 
-            // This check matters for "all_off": that mode skips the lookup, so the slot still
-            // holds the previous storyboard. Because of that, it is begun again here after being
-            // stopped at the top of the method.
-            if (this.Array_Storyboard[0] != null)
+            // "all_off" skips the lookup, so the slot still holds the previous storyboard, which
+            // was stopped at the top of the method and is not begun again here.
+            if (sMode != "all_off" && this.Array_Storyboard[0] != null)
             {
                 this.Array_Storyboard[0].Begin();
             }                   
