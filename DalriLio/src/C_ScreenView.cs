@@ -77,14 +77,14 @@ namespace DalriLio
                     Settings.Default.Save();
                 }
                 // The computed size is stored here even when the saved size was applied;
-                // TransferWindowPostion centres with these values.
+                // TransferWindowPosition centres with these values.
                 ActualHeight = actualHeight;
                 ActualWidth = actualWidth;
             }
             return new Size(actualWidth, actualHeight);
         }
 
-        public static void TransferWindowPostion(Window In_Window, double In_Left = 0, double In_Top = 0)
+        public static void TransferWindowPosition(Window In_Window, double In_Left = 0, double In_Top = 0)
         {
             if (In_Window != null)
             {

@@ -99,7 +99,7 @@ namespace DalriLio
         public WebSocket ws;
         private string sPortNumber = "55599";
         private string sOrigin = "ksws-dramledctrl://5E7EFB96-6632-40D5-882F-51CE1E62CA3F";
-        private bool bReinstal = false;
+        private bool bReinstall = false;
         #endregion
         private Random R = new Random(DateTime.Now.Millisecond);
 
@@ -598,10 +598,10 @@ namespace DalriLio
 
             // Codes 1006 and 1005 mean the connection dropped without a proper close. The first
             // time this happens in the process, the service is reinstalled and a new connection is
-            // made. bReinstal stops this from repeating.
+            // made. bReinstall stops this from repeating.
             if (e.Code == 1006 || e.Code == 1005)
             {
-                if (!bReinstal)
+                if (!bReinstall)
                 {
                     Log.RecordLogWriter("Connect fail. Reinstall API.", true);
 
@@ -622,7 +622,7 @@ namespace DalriLio
                     ws.Origin = null;
                     ws = null;
                     StartConnectToKernelServer();
-                    bReinstal = true;
+                    bReinstall = true;
                 }
             }
         }
@@ -632,7 +632,7 @@ namespace DalriLio
         /// seconds per round. A set_dram_led reply sets the count to 60 early. The text is shown
         /// only on 8-DIMM boards.
         /// </summary>
-        public async void EnableWaittingMaskAsync()
+        public async void EnableWaitingMaskAsync()
         {
             ThumbTop_ForMask.Visibility = Visibility.Visible;
             gr_wait_mask.Visibility = Visibility.Visible;
@@ -666,7 +666,7 @@ namespace DalriLio
 
 
         }
-        public void DisableWattingMask()
+        public void DisableWaitingMask()
         {
             ThumbTop_ForMask.Visibility = Visibility.Collapsed;
             gr_wait_mask.Visibility = Visibility.Collapsed;
@@ -782,7 +782,7 @@ namespace DalriLio
         /// stops the chain. This runs on a websocket thread, so UI work goes through the
         /// Dispatcher.
         /// </summary>
-        async void Ws_OnMessage(Object senderr, MessageEventArgs e)
+        async void Ws_OnMessage(Object sender, MessageEventArgs e)
         {
             string sContent = StringEncryptDecrypt.Decrypt(e.Data, DataCenter.pw);
             Console.WriteLine(sContent);
@@ -1375,7 +1375,7 @@ namespace DalriLio
                             // Setting waitCount to 60 ends the wait-mask animation loop on its
                             // next check.
                             waitCount = 60;
-                            this.Dispatcher.Invoke(DispatcherPriority.Normal, new UpdateDeviceInfoUIDispatcherDelegate(DisableWattingMask));
+                            this.Dispatcher.Invoke(DispatcherPriority.Normal, new UpdateDeviceInfoUIDispatcherDelegate(DisableWaitingMask));
                         }
 
                     }
@@ -1523,7 +1523,7 @@ namespace DalriLio
                     _UC_DDR5.speedValue = _dic_SE.ElementAt(0).Value.speed;
                     _UC_DDR5.brightnessValue = _dic_SE.ElementAt(0).Value.brightness;
                     _UC_DDR5.directionValue = _dic_SE.ElementAt(0).Value.direction;
-                    _UC_DDR5.ir_dealyValuue = _dic_SE.ElementAt(0).Value.ir_delay;
+                    _UC_DDR5.ir_delayValue = _dic_SE.ElementAt(0).Value.ir_delay;
                     _UC_DDR5.led_numValue = _dic_SE.ElementAt(0).Value.led_number;
                     _UC_DDR5.number_colorsValue = _dic_SE.ElementAt(0).Value.number_colors;
                     _UC_DDR5.bPowerSaving = _dic_SE.ElementAt(0).Value.power_saving;
@@ -1744,7 +1744,7 @@ namespace DalriLio
                     _UC_DDR5.speedValue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.speed;
                     _UC_DDR5.brightnessValue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.brightness;
                     _UC_DDR5.directionValue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.direction;
-                    _UC_DDR5.ir_dealyValuue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.ir_delay;
+                    _UC_DDR5.ir_delayValue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.ir_delay;
 
                     _UC_DDR5.led_numValue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.led_number;
                     _UC_DDR5.number_colorsValue = _DRAMGetDRAMLED_DDR5.root.ctrl_settings_ddr5.ElementAt(0).Value.number_colors;
@@ -1950,7 +1950,7 @@ namespace DalriLio
             MaxWidth = C_ScreenView.ActualWidth;
             MaxHeight = C_ScreenView.ActualHeight;
 
-            C_ScreenView.TransferWindowPostion(this, 0, 0);
+            C_ScreenView.TransferWindowPosition(this, 0, 0);
 
             SystemEvents.DisplaySettingsChanged += new EventHandler(SystemEvents_DisplaySettingsChanged);
 

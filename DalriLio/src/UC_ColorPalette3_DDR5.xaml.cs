@@ -107,7 +107,7 @@ namespace DalriLio
         {
             ColorPalette_Focus = false;
             ParseCirclePoint(e.GetPosition(this.Image_ColorPalette).X, e.GetPosition(this.Image_ColorPalette).Y);
-            ParseRectanglePoint(BrightnessOffest * Rectangle_Brightness.Width);
+            ParseRectanglePoint(BrightnessOffset * Rectangle_Brightness.Width);
             SyncColorBlock();
         }
 
@@ -171,15 +171,15 @@ namespace DalriLio
         /// </summary>
         private void ParseRectanglePoint(double X)
         {
-            BrightnessOffest = X / Rectangle_Brightness.Width;
+            BrightnessOffset = X / Rectangle_Brightness.Width;
 
-            if (BrightnessOffest <= 0.5)
+            if (BrightnessOffset <= 0.5)
             {
-                Array_CurrentColorValue = ParseHSV(CircleR, BrightnessOffest, 1);
+                Array_CurrentColorValue = ParseHSV(CircleR, BrightnessOffset, 1);
             }
             else
             {
-                Array_CurrentColorValue = ParseHSV(CircleR, 1, 1 - BrightnessOffest);
+                Array_CurrentColorValue = ParseHSV(CircleR, 1, 1 - BrightnessOffset);
             }
 
             // The ends of the bar are forced to pure white and pure black, because the doubled S
@@ -386,13 +386,13 @@ namespace DalriLio
 
                 // The current colour keeps the bar position it had, so moving across the wheel
                 // changes only the hue and not the lightness.
-                if (BrightnessOffest <= 0.5)
+                if (BrightnessOffset <= 0.5)
                 {
-                    Array_CurrentColorValue = ParseHSV(CircleR, BrightnessOffest, 1);
+                    Array_CurrentColorValue = ParseHSV(CircleR, BrightnessOffset, 1);
                 }
                 else
                 {
-                    Array_CurrentColorValue = ParseHSV(CircleR, 1, 1 - BrightnessOffest);
+                    Array_CurrentColorValue = ParseHSV(CircleR, 1, 1 - BrightnessOffset);
                 }
                 this.Ellipse_CurrentColor.Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(this.Image_ColorPalette.IsEnabled ? (byte)255 : (byte)60, Array_CurrentColorValue[0], Array_CurrentColorValue[1], Array_CurrentColorValue[2]));
                 ParseBrightness(this.Image_ColorPalette.IsEnabled);
@@ -403,7 +403,7 @@ namespace DalriLio
         public void ParseRGB(byte[] In_RGB)
         {
             // Equal channels carry no hue, so the hue is kept as it was and the gradient base
-            // becomes white. Only the lightness is stored, as BrightnessOffest = 1 - value/255, so
+            // becomes white. Only the lightness is stored, as BrightnessOffset = 1 - value/255, so
             // 128 gives about 0.498.
             if (In_RGB[0] == In_RGB[1] && In_RGB[1] == In_RGB[2])
             {
@@ -415,7 +415,7 @@ namespace DalriLio
                 Array_CurrentColorValue[1] = In_RGB[0];
                 Array_CurrentColorValue[2] = In_RGB[0];
                 Rectangle_Brightness.Fill = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(In_RGB[0], Array_BaseColorValue[0], Array_BaseColorValue[1], Array_BaseColorValue[2]));
-                BrightnessOffest = 1 - (In_RGB[0] / 255d);
+                BrightnessOffset = 1 - (In_RGB[0] / 255d);
                 return;
             }
 
@@ -453,7 +453,7 @@ namespace DalriLio
 
             // Lightness is stored inverted: 0 is white at the left end of the bar and 1 is black
             // at the right end.
-            BrightnessOffest = 1 - ((max + min) / 2d);
+            BrightnessOffset = 1 - ((max + min) / 2d);
 
             // ParseHSV returns a new array here, so the base colour is replaced rather than edited
             // in place. This is unlike the grey branch, which writes into the existing array.
@@ -559,7 +559,7 @@ namespace DalriLio
             return ResultRGB;
         }
 
-        double BrightnessOffest = 0.5;
+        double BrightnessOffset = 0.5;
         bool bShift = false;
         System.Windows.Media.LinearGradientBrush LinearGradientBrush_Brush = new System.Windows.Media.LinearGradientBrush();
 

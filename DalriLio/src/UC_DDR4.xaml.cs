@@ -1127,7 +1127,7 @@ namespace DalriLio
                             // number is used on the following pass. For example, with keys slot_0,
                             // slot_2, slot_1, slot_3: pass 1 writes 1, pass 2 writes 2 from vTemp,
                             // and pass 3 writes 3.
-                            int valueAMD = 0; int valulAMD_next = 0, vTemp = 0;
+                            int valueAMD = 0; int valueAMD_next = 0, vTemp = 0;
                             int Check_AMD_value = 0;
 
                             bool bCheckAMD = false; int Check_AMD_index = 0;
@@ -1159,7 +1159,7 @@ namespace DalriLio
                                         string[] sArray_DRAM_key1 = DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i + 1).Key.Split('_');
                                         if (sArray_DRAM_key1.Length >= 2)
                                         {
-                                            valulAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
+                                            valueAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
                                         }
                                     }
 
@@ -1177,12 +1177,12 @@ namespace DalriLio
                                     }
 
 
-                                    if (valueAMD > valulAMD_next)
+                                    if (valueAMD > valueAMD_next)
                                     {
                                         bCheckAMD = true;
                                         vTemp = valueAMD;
-                                        valueAMD = valulAMD_next;
-                                        valulAMD_next = vTemp;
+                                        valueAMD = valueAMD_next;
+                                        valueAMD_next = vTemp;
                                     }
 
                                     // Without a swap, colors come from the _DRAM_colors entry at
@@ -1392,7 +1392,7 @@ namespace DalriLio
                             // from ColorSetting_<slot> and stored under "slot_<slot>". The save
                             // and load loops must stay in step, or colors land on the wrong
                             // module.
-                            int valueAMD = 0, valulAMD_next = 0, vTemp = 0;
+                            int valueAMD = 0, valueAMD_next = 0, vTemp = 0;
 
                             bool bCheckAMD = false; int Check_AMD_index = 0, Check_AMD_value = 0;
 
@@ -1421,7 +1421,7 @@ namespace DalriLio
                                     string[] sArray_DRAM_key1 = DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i + 1).Key.Split('_');
                                     if (sArray_DRAM_key1.Length >= 2)
                                     {
-                                        valulAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
+                                        valueAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
                                     }
                                 }
 
@@ -1434,12 +1434,12 @@ namespace DalriLio
                                     }
                                 }
 
-                                if (valueAMD > valulAMD_next)
+                                if (valueAMD > valueAMD_next)
                                 {
                                     bCheckAMD = true;
                                     vTemp = valueAMD;
-                                    valueAMD = valulAMD_next;
-                                    valulAMD_next = vTemp;
+                                    valueAMD = valueAMD_next;
+                                    valueAMD_next = vTemp;
                                 }
 
                                 if (valueAMD == Check_AMD_value)
@@ -2266,7 +2266,7 @@ namespace DalriLio
                         // higher one is held in vTemp for the next pass. bAMD stays true for the
                         // rest of the session once any such swap is seen.
                         bool bCheckAMD = false;
-                        string[] sArray_DRAM_key0, sArray_DRAM_key1; int valueAMD = 0, valulAMD_next = 0, vTemp = 0;
+                        string[] sArray_DRAM_key0, sArray_DRAM_key1; int valueAMD = 0, valueAMD_next = 0, vTemp = 0;
 
                         // Single-column layout shows at most four modules. Devices past the fourth
                         // get no panel or swatch row here.
@@ -2299,16 +2299,16 @@ namespace DalriLio
                                     if (sArray_DRAM_key0.Length >= 2 && sArray_DRAM_key1.Length >= 2)
                                     {
                                         valueAMD = Convert.ToInt32(sArray_DRAM_key0[1]);
-                                        valulAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
+                                        valueAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
 
-                                        if (valueAMD < valulAMD_next)
+                                        if (valueAMD < valueAMD_next)
                                         {
                                             slotIndex = valueAMD;
                                             bCheckAMD = false;
                                         }
                                         else
                                         {
-                                            slotIndex = valulAMD_next;
+                                            slotIndex = valueAMD_next;
                                             bCheckAMD = true;
                                             vTemp = valueAMD;
                                             bAMD = true;
@@ -3026,7 +3026,7 @@ namespace DalriLio
                 // ascending slot numbers. CheckDevicePanel and CheckDeviceSlot read entries by
                 // position, so this order decides which module shows which colors.
                 bool bCheckAMD = false;
-                string[] sArray_DRAM_key0, sArray_DRAM_key1; int valueAMD = 0, valulAMD_next = 0, vTemp = 0;
+                string[] sArray_DRAM_key0, sArray_DRAM_key1; int valueAMD = 0, valueAMD_next = 0, vTemp = 0;
                 for (i = 0; i < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i++)
                 {
                     List<List<int>> bTemp = new List<List<int>> {
@@ -3046,9 +3046,9 @@ namespace DalriLio
                         if (sArray_DRAM_key0.Length >= 2 && sArray_DRAM_key1.Length >= 2)
                         {
                             valueAMD = Convert.ToInt32(sArray_DRAM_key0[1]);
-                            valulAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
+                            valueAMD_next = Convert.ToInt32(sArray_DRAM_key1[1]);
 
-                            if (valueAMD < valulAMD_next)
+                            if (valueAMD < valueAMD_next)
                             {
                                 // Second half of a swapped pair: the higher slot number saved in
                                 // vTemp is used now.
@@ -3069,8 +3069,8 @@ namespace DalriLio
                             {
                                 // The next key has the lower number, so it is inserted first and
                                 // the current one is deferred to the next pass.
-                                slotIndex = "slot_" + valulAMD_next;
-                                _index = valulAMD_next;
+                                slotIndex = "slot_" + valueAMD_next;
+                                _index = valueAMD_next;
                                 bCheckAMD = true;
                                 vTemp = valueAMD;
                             }

@@ -436,7 +436,7 @@ namespace DalriLio
             this.gr_Footer.Cursor = this._cursor;
         }
 
-        private void SyncColorballToColorPalettText(Button _bt)
+        private void SyncColorballToColorPaletteText(Button _bt)
         {
             if (_bt == null)
             {

@@ -906,7 +906,7 @@ namespace DalriLio
                 DataCenter._MainWindow._UC_DDR5.speedValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.speed;
                 DataCenter._MainWindow._UC_DDR5.brightnessValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.brightness;
                 DataCenter._MainWindow._UC_DDR5.directionValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.direction;
-                DataCenter._MainWindow._UC_DDR5.ir_dealyValuue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.ir_delay;
+                DataCenter._MainWindow._UC_DDR5.ir_delayValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.ir_delay;
                 DataCenter._MainWindow._UC_DDR5.led_numValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.led_number;
                 DataCenter._MainWindow._UC_DDR5.number_colorsValue = _Led_Setting.root.ctrl_settings_ddr5.ElementAt(0).Value.number_colors;
                 // The colour sequence is entry 0's color_table, read as SetDRAMLEDObj reads it: a
@@ -1017,7 +1017,7 @@ namespace DalriLio
             // SettingMode_Enable, which can read them.
             speedValue = 60;
             brightnessValue = 80;
-            ir_dealyValuue = 0;
+            ir_delayValue = 0;
             led_numValue = 0;
             directionValue = 1;
             rb_LED_Switch_On.IsChecked = true;

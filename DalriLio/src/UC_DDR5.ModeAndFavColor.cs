@@ -81,7 +81,7 @@ namespace DalriLio
             // by this code.
             Slider_Speed.Value = speedValue;
             Slider_Brightness.Value = brightnessValue;
-            Slider_DelayTime.Value = ir_dealyValuue;
+            Slider_DelayTime.Value = ir_delayValue;
             Slider_LEDLength.Value = led_numValue;
             // In "all_off" mode neither direction button is touched, so whichever was checked
             // before stays checked.
@@ -116,12 +116,12 @@ namespace DalriLio
             else if (sMode == "running")
             {
                 // Running mode caps the stored delay at 20 before the range is set, so
-                // ir_dealyValuue itself matches what the slider can show, not just the slider's
+                // ir_delayValue itself matches what the slider can show, not just the slider's
                 // coerced value.
-                if (ir_dealyValuue > 20)
+                if (ir_delayValue > 20)
                 {
-                    ir_dealyValuue = 20;
-                    Slider_DelayTime.Value = ir_dealyValuue;
+                    ir_delayValue = 20;
+                    Slider_DelayTime.Value = ir_delayValue;
                 }
 
                 // Both branches currently set the same 0 to 20 range; the manufacturer check only
@@ -439,7 +439,7 @@ namespace DalriLio
             };
 
             //同步colorball至ColorPalette
-            SyncColorballToColorPalettText(btn);
+            SyncColorballToColorPaletteText(btn);
 
             //取消游標
             gr_Footer.Cursor = _cursor;
@@ -480,13 +480,13 @@ namespace DalriLio
                 // last tag of each unit (11, 23, ... 95) one unit too high, so it is pulled back
                 // one. For example, tag 23 gives (24/12)=2, then 1, so ballIndex is 23-12=11; tag
                 // 13 gives 14/12=1, so ballIndex is 1.
-                int nuitIndex = (Convert.ToInt32(tempIndeBall.Tag) + 1) / 12;
+                int unitIndex = (Convert.ToInt32(tempIndeBall.Tag) + 1) / 12;
                 int ballIndex = 0;
                 if(Convert.ToInt32(tempIndeBall.Tag) % 12 == 11)
                 {
-                    nuitIndex -= 1;
+                    unitIndex -= 1;
                 }
-                ballIndex = Convert.ToInt32(tempIndeBall.Tag) - (12 * nuitIndex);
+                ballIndex = Convert.ToInt32(tempIndeBall.Tag) - (12 * unitIndex);
 
                 List<int> tempInd = null;
                 if (favColorList.ElementAt(Int32.Parse(tempFavBall.Tag.ToString())).ElementAt(0) <= 255)
@@ -510,8 +510,8 @@ namespace DalriLio
                 {
                     // Remove-then-insert replaces the entry in place, so the unit list keeps its
                     // length and LED order.
-                    color_independentList[nuitIndex].RemoveAt(ballIndex);
-                    color_independentList[nuitIndex].Insert(ballIndex, tempInd);
+                    color_independentList[unitIndex].RemoveAt(ballIndex);
+                    color_independentList[unitIndex].Insert(ballIndex, tempInd);
                 }
 
                 tempIndeBall.Background = new System.Windows.Media.SolidColorBrush(

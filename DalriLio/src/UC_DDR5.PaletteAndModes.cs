@@ -262,7 +262,7 @@ namespace DalriLio
             {
                 Pannel_DDR5.SetStyleEffect("default", sOption, color_tableValue, number_colorsValue, 
                                            background_colorValue, color_independentList, slotNum, directionValue, 
-                                           speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue);
+                                           speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue);
                 gr_DevicePanel_Childs.Children.Add(Pannel_DDR5);
                 _timerAnimation.Start();
             }
@@ -291,7 +291,7 @@ namespace DalriLio
                     currentPart = 1;
                     Pannel_DDR4_Beast_SE.SetStyleEffect("default", sOption, color_tableValue, number_colorsValue, 
                                                         background_colorValue, color_independentList, counterLeft, directionValue, 
-                                                        speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue, currentPart, DataCenter._MainWindow._dic_SE);
+                                                        speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue, currentPart, DataCenter._MainWindow._dic_SE);
                     gr_DevicePanel_Childs.Children.Add(Pannel_DDR4_Beast_SE);
                 }
                 if (counterRight > 0)//current DRAM want to be displayed on right side
@@ -300,7 +300,7 @@ namespace DalriLio
                     gr_DevicePanelRight_Childs.Visibility = Visibility.Visible;
                     Pannel_DDR4_Beast_SE_2.SetStyleEffect("default", sOption, color_tableValue, number_colorsValue, 
                                                           background_colorValue, color_independentList, counterRight, directionValue, 
-                                                          speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue, currentPart, DataCenter._MainWindow._dic_SE);
+                                                          speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue, currentPart, DataCenter._MainWindow._dic_SE);
                     gr_DevicePanelRight_Childs.Children.Add(Pannel_DDR4_Beast_SE_2);
                 }
 
@@ -310,7 +310,7 @@ namespace DalriLio
             {
                 Pannel_DDR5.SetStyleEffect("default", sOption, color_tableValue, number_colorsValue, 
                                            background_colorValue, color_independentList, slotNum, directionValue, 
-                                           speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue);
+                                           speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue);
                 gr_DevicePanel_Childs.Children.Add(Pannel_DDR5);
                 _timerAnimation.Start();
             }
@@ -334,7 +334,7 @@ namespace DalriLio
                 rb_LED_Switch_On.IsChecked = true;
             }
 
-            // The palette stays disabled until DisplayOptione shows a color option again.
+            // The palette stays disabled until DisplayOption shows a color option again.
             ColorPalette.IsEnabled = false;//when choosing other mode need to disable color palette, otherwise may got some err info
             gr_FavoriteColor_Set.Visibility = Visibility.Hidden;
             gr_ColorSequence_Set.Visibility = Visibility.Hidden;
@@ -350,7 +350,7 @@ namespace DalriLio
             // match the new mode.
             SettingMode_Enable(rb.Name);
             SettingMode_Default(rb.Name);
-            DisplayOptione(sOption);
+            DisplayOption(sOption);
             SendSetting();
 
             // The footer mask covers the controls until _timerMask fires.
@@ -390,7 +390,7 @@ namespace DalriLio
             {
                 sOption = "independence";
             }
-            DisplayOptione(sOption);
+            DisplayOption(sOption);
             SendSetting();
 
             // Invoke is synchronous, so the preview is rebuilt before this handler returns.
@@ -535,15 +535,15 @@ namespace DalriLio
                 brightnessValue = 80;
             }
             directionValue = 1;
-            ir_dealyValuue = 0;
+            ir_delayValue = 0;
             led_numValue = 0;
             if (mode == "rainbow_2" || mode == "rainbow_3" || mode == "ecg")
             {
-                ir_dealyValuue = 2;
+                ir_delayValue = 2;
             }
             else if (mode == "slide")
             {
-                ir_dealyValuue = 1;
+                ir_delayValue = 1;
                 led_numValue = 1;
             }
             else if (mode == "running" || mode == "comet" || mode == "cross" || mode == "snake")
@@ -559,7 +559,7 @@ namespace DalriLio
         /// Shows the panels of colour option option, as CheckCtrlMode does for the option read from
         /// the device, and enables the palette again for a colour option.
         /// </summary>
-        private void DisplayOptione(string option)
+        private void DisplayOption(string option)
         {
             sOption = option;
             CheckCtrlMode();

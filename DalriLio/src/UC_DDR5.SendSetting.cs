@@ -62,7 +62,7 @@ namespace DalriLio
                                     sOption,
                                     rest_color_table,
                                     directionValue,
-                                    ir_dealyValuue,
+                                    ir_delayValue,
                                     speedValue,
                                     brightnessValue,
                                     led_numValue,
@@ -80,7 +80,7 @@ namespace DalriLio
                 {
                     for (int i_index = 0; i_index < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i_index++)
                     {
-                        DRAMCtrlDDR5Obj Ctrl_SE_Obj = new DRAMCtrlDDR5Obj(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i_index).Value.index, sMode, sOption, directionValue, ir_dealyValuue, brightnessValue, speedValue,
+                        DRAMCtrlDDR5Obj Ctrl_SE_Obj = new DRAMCtrlDDR5Obj(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i_index).Value.index, sMode, sOption, directionValue, ir_delayValue, brightnessValue, speedValue,
                       number_colorsValue, bPowerSaving, color_tableValue, background_colorValue, led_numValue);
                         JcmdRoot_DDR5.root.ctrl_settings_ddr5.Add(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i_index).Key, Ctrl_SE_Obj);
                     }
@@ -89,7 +89,7 @@ namespace DalriLio
                 {
                     for (int i_index = 0; i_index < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i_index++)
                     {
-                        DRAMCtrlDDR5Obj Ctrl_SE_Obj = new DRAMCtrlDDR5Obj(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i_index).Value.index, sMode, sOption, directionValue, ir_dealyValuue, brightnessValue, speedValue,
+                        DRAMCtrlDDR5Obj Ctrl_SE_Obj = new DRAMCtrlDDR5Obj(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i_index).Value.index, sMode, sOption, directionValue, ir_delayValue, brightnessValue, speedValue,
                       number_colorsValue, bPowerSaving, color_tableValue, background_colorValue, led_numValue);
                         JcmdRoot_DDR5.root.ctrl_settings_ddr5.Add(DataCenter._MainWindow._DRAMInfoRootObj.root.dram.ElementAt(i_index).Key, Ctrl_SE_Obj);
                     }
@@ -168,7 +168,7 @@ namespace DalriLio
                     DataCenter._MainWindow.waitCount = 0;
                     this.Dispatcher.Invoke(
                                                     System.Windows.Threading.DispatcherPriority.Normal,
-                                                    new UpdateDeviceInfoUIDispatcherDelegate(DataCenter._MainWindow.EnableWaittingMaskAsync)
+                                                    new UpdateDeviceInfoUIDispatcherDelegate(DataCenter._MainWindow.EnableWaitingMaskAsync)
                                                     );
                 }
                 else
@@ -265,7 +265,7 @@ namespace DalriLio
             }
             else if (slider.Name == "Slider_DelayTime")
             {
-                ir_dealyValuue = value;
+                ir_delayValue = value;
             }
             else if (slider.Name == "Slider_LEDLength")
             {

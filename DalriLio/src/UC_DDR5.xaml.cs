@@ -60,7 +60,7 @@ namespace DalriLio
         DispatcherTimer _timerMask = new DispatcherTimer();
         DispatcherTimer _timerAnimation = new DispatcherTimer();
         private bool rest_color_table = false;
-        public int ir_dealyValuue = 0;
+        public int ir_delayValue = 0;
         public int led_numValue = 0;
         public List<List<int>> color_tableValue;
         public List<int> background_colorValue;
@@ -119,27 +119,27 @@ namespace DalriLio
         {
             if (sManufac == "FennetroFury_Beast_DDR5")
             {
-                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue);
+                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue);
             }
             else if (sManufac == "FennetroFury_Renegade_DDR5")
             {
-                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue);
+                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue);
             }
             else if (sManufac == "FennetroFury_Beast_SE")
             {
                 // The Beast SE preview uses two panels. The left one gets counterLeft and the
                 // right one gets counterRight in place of slotNum, and they differ in the trailing
                 // 1 and 0 arguments. Both read their data from the main window's _dic_SE.
-                Pannel_DDR4_Beast_SE.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, counterLeft, directionValue, speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue, 1, DataCenter._MainWindow._dic_SE);
-                Pannel_DDR4_Beast_SE_2.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, counterRight, directionValue, speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue, 0, DataCenter._MainWindow._dic_SE);
+                Pannel_DDR4_Beast_SE.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, counterLeft, directionValue, speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue, 1, DataCenter._MainWindow._dic_SE);
+                Pannel_DDR4_Beast_SE_2.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, counterRight, directionValue, speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue, 0, DataCenter._MainWindow._dic_SE);
             }
             else if (sManufac == "FennetroFury_Beast_DDR5_White")
             {
-                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue);
+                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue);
             }
             else if (sManufac == "FennetroFury_Renegade_DDR5_White")
             {
-                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_dealyValuue, speedValue, led_numValue);
+                Pannel_DDR5.SetStyleEffect(sMode, sOption, color_tableValue, number_colorsValue, background_colorValue, color_independentList, slotNum, directionValue, speed_Ani, brightness_Ani, ir_delayValue, speedValue, led_numValue);
             }
             _timerAnimation.Stop();
         }

@@ -951,7 +951,7 @@ namespace DalriLio
                 DataCenter._MainWindow.waitCount = 0;
                 // Dispatcher.Invoke runs synchronously. The mask is shown and the DDR5 UI has
                 // reloaded before the row highlight below changes.
-                Dispatcher.Invoke(DispatcherPriority.Normal, new UpdateDeviceInfoUIDispatcherDelegate(DataCenter._MainWindow.EnableWaittingMaskAsync));
+                Dispatcher.Invoke(DispatcherPriority.Normal, new UpdateDeviceInfoUIDispatcherDelegate(DataCenter._MainWindow.EnableWaitingMaskAsync));
 
                 Dispatcher.Invoke(DispatcherPriority.Normal, new UpdateDeviceInfoUIDispatcherDelegate(DataCenter._MainWindow._UC_DDR5.FirstSettingUI));
 
@@ -1065,7 +1065,7 @@ namespace DalriLio
                         DataCenter._MainWindow._UC_DDR5.speedValue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.speed;
                         DataCenter._MainWindow._UC_DDR5.brightnessValue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.brightness;
                         DataCenter._MainWindow._UC_DDR5.directionValue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.direction;
-                        DataCenter._MainWindow._UC_DDR5.ir_dealyValuue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.ir_delay;
+                        DataCenter._MainWindow._UC_DDR5.ir_delayValue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.ir_delay;
                         DataCenter._MainWindow._UC_DDR5.led_numValue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.led_number;
 
                         DataCenter._MainWindow._UC_DDR5.number_colorsValue = System.Linq.Enumerable.ElementAt(root_byProfile.root.ctrl_settings_ddr5, 0).Value.number_colors;

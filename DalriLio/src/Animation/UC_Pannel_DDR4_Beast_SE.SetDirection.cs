@@ -340,7 +340,7 @@ namespace DalriLio.Animation
 		/// </summary>
 		private void SetIRDelay(string _Mode, int _delayTime, int _speedValue)
 		{
-			tempInteval = 0;
+			tempInterval = 0;
 			startCount = 0;
 
 			switch (_Mode)
@@ -348,18 +348,18 @@ namespace DalriLio.Animation
 				case "rainbow_2":
 					// Uses the field delayTime; e.g. a value of 2 gives 100 ms between slot
 					// starts, first to last.
-					tempInteval = delayTime * 50;
+					tempInterval = delayTime * 50;
 					break;
 				case "rainbow_3":
 					// These branches read the field delayTime, not the _delayTime argument, so the
 					// result depends on what the field holds. Delay 4 gives 16 ms, 3 gives 6 ms,
 					// any other value 0.
 					if (delayTime == 4)
-						tempInteval = delayTime * 4;
+						tempInterval = delayTime * 4;
 					else if (delayTime == 3)
-						tempInteval = delayTime * 2;
+						tempInterval = delayTime * 2;
 					else
-						tempInteval = 0;
+						tempInterval = 0;
 					break;
 				case "slide":
 					// With no delay all four slots start together from slot 4 down and the method
@@ -375,15 +375,15 @@ namespace DalriLio.Animation
 
 					// No slot is started here, so the first tick begins slot 4; e.g. delay 3 gives
 					// 18 ms between slots.
-					tempInteval = _delayTime * 6;
+					tempInterval = _delayTime * 6;
 					break;
 				case "ecg":
 					// A delay of 2 means no gap between slots; other values give 5 ms per unit,
 					// e.g. 4 gives 20 ms.
 					if (_delayTime == 2)
-						tempInteval = 0;
+						tempInterval = 0;
 					else
-						tempInteval = _delayTime * 5;
+						tempInterval = _delayTime * 5;
 
 					// Each slot colour is color_table row round_N taken as R, G, B. Rows must have
 					// at least three entries in 0..255, or ElementAt and Convert.ToByte throw.
@@ -410,7 +410,7 @@ namespace DalriLio.Animation
 					// 100 gives 3*10 + 20*10 = 230 ms. speedValue above 120 makes the term
 					// negative, and a negative total TimeSpan is rejected by
 					// DispatcherTimer.Interval.
-					tempInteval = _delayTime * 10 + (120 - speedValue) * 10;
+					tempInterval = _delayTime * 10 + (120 - speedValue) * 10;
 
 					// Slot 4 starts at once and startCount is set to 1, so the first tick begins
 					// slot 3 instead of starting slot 4 again.
@@ -434,14 +434,14 @@ namespace DalriLio.Animation
 
 					aStoryboard[3].Begin();
 
-					tempInteval = _delayTime * 10 + (120 - speedValue) * 10;
+					tempInterval = _delayTime * 10 + (120 - speedValue) * 10;
 					break;
 			}
 
 			// The timer staggers slot starts: each tick begins one slot and bumps startCount, and
-			// the timer stops after the fourth. With tempInteval 0 the ticks come as fast as the
+			// the timer stops after the fourth. With tempInterval 0 the ticks come as fast as the
 			// dispatcher allows.
-			_timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInteval);
+			_timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInterval);
 			_timerAnimax.Start();
 		}
 

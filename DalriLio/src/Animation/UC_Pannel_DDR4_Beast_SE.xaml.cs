@@ -33,7 +33,7 @@ namespace DalriLio.Animation
         int round_3;
         int number_colorValue;
         int startCount;
-        int tempInteval;
+        int tempInterval;
 
         /// <summary>
         /// Shows the preview of one effect, the way UC_DDR5 sets it and the DDR4 panels' own

@@ -537,24 +537,24 @@ namespace DalriLio.Animation
         }
         /// <summary>
         /// Arms the stagger timer that starts the four slot storyboards one by one. It resets
-        /// tempInteval and startCount first, so a mode with no case here starts the timer at a zero
+        /// tempInterval and startCount first, so a mode with no case here starts the timer at a zero
         /// interval with the count at zero.
         /// </summary>
         private void SetIRDelay(string _Mode, int _delayTime, int _speedValue)
         {
-            tempInteval = 0;
+            tempInterval = 0;
             startCount = 0;
             switch (_Mode)
             {
                 case "rainbow_2":
                     // This uses the delayTime field, not _delayTime. A delay of 3 gives 150 ms
                     // between slots.
-                    tempInteval = (delayTime * 50);
+                    tempInterval = (delayTime * 50);
                     break;
                 case "rainbow_3":
                     // Only delays of 4 or 3 give a stagger, at 16 ms and 6 ms. Any other value
                     // gives 0 ms, so the slots start on back-to-back ticks.
-                    tempInteval = delayTime == 4 ? (delayTime * 4) : (delayTime == 3 ? (delayTime * 2) : 0);
+                    tempInterval = delayTime == 4 ? (delayTime * 4) : (delayTime == 3 ? (delayTime * 2) : 0);
                     break;
                 case "slide":
                     // A delay of 1 starts all four slots at once, from slot 4 down, and skips the
@@ -565,12 +565,12 @@ namespace DalriLio.Animation
                         return;
                     }
                     // Slide steps 6 ms per delay unit, so a delay of 5 gives 30 ms.
-                    tempInteval = _delayTime * 6;
+                    tempInterval = _delayTime * 6;
                     break;
                 case "ecg":
                     // A delay of 2 means no gap. Otherwise each step adds 5 ms, so a delay of 3
                     // gives 15 ms.
-                    tempInteval = _delayTime == 2 ? 0 : _delayTime * 5;
+                    tempInterval = _delayTime == 2 ? 0 : _delayTime * 5;
                     // Each slot's LED takes its colour from color_table at its own round index.
                     // The first three entries of that row are used as R, G and B, and each must
                     // fit in a byte or Convert.ToByte throws.
@@ -592,7 +592,7 @@ namespace DalriLio.Animation
                     // reads the speedValue field, not the _speedValue parameter. Slot 4 starts at
                     // once and startCount becomes 1, so the timer only has to start the other
                     // three.
-                    tempInteval = ((_delayTime) * 10) + ((120 - speedValue) * 10); aStoryboard[3].Begin(); startCount = 1; break;
+                    tempInterval = ((_delayTime) * 10) + ((120 - speedValue) * 10); aStoryboard[3].Begin(); startCount = 1; break;
                 case "comet":
                     if (_delayTime == 0)
                     {
@@ -601,10 +601,10 @@ namespace DalriLio.Animation
                     }
                     // Same timing as running: slot 4 starts now, and the timer starts the other
                     // three slots after ((delay*10) + (120-speed)*10) ms each.
-                    startCount = 1; aStoryboard[3].Begin(); tempInteval = ((_delayTime) * 10) + ((120 - speedValue) * 10); break;
+                    startCount = 1; aStoryboard[3].Begin(); tempInterval = ((_delayTime) * 10) + ((120 - speedValue) * 10); break;
                 default: break;
             }
-            _timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInteval);
+            _timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInterval);
             _timerAnimax.Start();
         }
         private void _timerAnimax_Tick(object sender, EventArgs e)

@@ -19,7 +19,7 @@ namespace DalriLio.Animation
         int slotNum = 0;
         List<int> bg_colorValue = new List<int>();
         int startCount;
-        int tempInteval =0;
+        int tempInterval =0;
         int round = 0;
         int round_0 = 0;
         int round_1 = 0;

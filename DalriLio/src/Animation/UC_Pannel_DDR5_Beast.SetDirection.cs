@@ -216,7 +216,7 @@ namespace DalriLio.Animation
         {
             // Both values are reset so that a mode without a case below runs the timer with a zero
             // interval and steps through the slots from the first one.
-            tempInteval = 0;
+            tempInterval = 0;
             startCount = 0;
             switch (_mode)
             {
@@ -224,7 +224,7 @@ namespace DalriLio.Animation
                     // For example, delay 4 gives 200 ms between the Prism slot starts. The Prism
                     // storyboards are kept in entries 8 to 11 of Array_Storyboard_4, and the tick
                     // handler reads those same entries.
-                    tempInteval = _Irdelay * 50;
+                    tempInterval = _Irdelay * 50;
                     Array_Storyboard_4[8] = TryFindResource("Prism_slot1") as Storyboard;
                     Array_Storyboard_4[8].SpeedRatio = speedAni;
                     Array_Storyboard_4[9] = TryFindResource("Prism_slot2") as Storyboard;
@@ -238,9 +238,9 @@ namespace DalriLio.Animation
                 case "rainbow_3":
                     // Only delay values 4 and 3 give a stagger, of 16 ms and 6 ms. Any other value
                     // starts the slots with no gap.
-                    if (_Irdelay == 4) tempInteval = _Irdelay * 4;
-                    else if (_Irdelay == 3) tempInteval = _Irdelay * 2;
-                    else tempInteval = 0;
+                    if (_Irdelay == 4) tempInterval = _Irdelay * 4;
+                    else if (_Irdelay == 3) tempInterval = _Irdelay * 2;
+                    else tempInterval = 0;
                     break;
 
                 case "running":
@@ -258,7 +258,7 @@ namespace DalriLio.Animation
                     // milliseconds. For example, delay 3 at speed 100 gives 3*10 + (120-100)*10 =
                     // 230 ms between slots. A speed above 120 makes the term negative, and a
                     // negative total makes the TimeSpan invalid for the timer.
-                    tempInteval = _Irdelay * 10 + ((120 - Convert.ToInt32(_speed)) * 10);
+                    tempInterval = _Irdelay * 10 + ((120 - Convert.ToInt32(_speed)) * 10);
 
                     // Slot 4 starts here at once and startCount is set to 1, so the first tick
                     // starts slot 3 rather than starting slot 4 a second time.
@@ -278,7 +278,7 @@ namespace DalriLio.Animation
                     }
                     // For "slide" no slot is started here, so the first tick starts slot 4 and the
                     // later ticks start slots 3, 2 and 1.
-                    tempInteval = _Irdelay * 6;
+                    tempInterval = _Irdelay * 6;
                     break;
 
                 case "comet":
@@ -298,13 +298,13 @@ namespace DalriLio.Animation
 
                     // Same gap formula as "running". For example, delay 1 at speed 60 gives 10 +
                     // 600 = 610 ms.
-                    tempInteval = _Irdelay * 10 + ((120 - Convert.ToInt32(_speed)) * 10);
+                    tempInterval = _Irdelay * 10 + ((120 - Convert.ToInt32(_speed)) * 10);
                     break;
 
                 case "ecg":
                     // A delay of 2 gives a 0 ms gap. Any other value gives five times the delay,
                     // so 4 gives 20 ms.
-                    tempInteval = _Irdelay == 2 ? 0 : _Irdelay * 5;
+                    tempInterval = _Irdelay == 2 ? 0 : _Irdelay * 5;
 
                     // Each Rhythm LED takes its starting colour from the color_table row chosen by
                     // its own round index. Every element goes through Convert.ToByte, so a value
@@ -318,7 +318,7 @@ namespace DalriLio.Animation
             }
             // The timer drives the staggered start through _timerAnimax_Tick, with one slot
             // started per tick.
-            _timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInteval);
+            _timerAnimax.Interval = new TimeSpan(0, 0, 0, 0, tempInterval);
             _timerAnimax.Start();
         }
 

@@ -39,7 +39,7 @@ namespace DalriLio.Animation
         /// </summary>
         private int number_colorValue;
         private int startCount;
-        private int tempInteval;
+        private int tempInterval;
 
         /// <summary>
         /// Each effect has one outer Canvas holding four slot Canvases, and each slot holds a bg

@@ -386,20 +386,20 @@ namespace DalriLio.Animation
         }
         /// <summary>
         /// Works out the gap between slot starts for the current mode and starts _timerAnimax with
-        /// it. tempInteval and startCount are reset first so nothing carries over from an earlier
+        /// it. tempInterval and startCount are reset first so nothing carries over from an earlier
         /// mode. Modes with a zero delay either begin every slot here and return, or get a zero
         /// interval, which ticks right away.
         /// </summary>
         private void SetIRDelay(string _Mode, int _delayTime, int _speedValue)
         {
-            tempInteval = 0;
+            tempInterval = 0;
             startCount = 0;
             switch (_Mode)
             {
                 case "rainbow_2":
                     // The rainbow_2 and rainbow_3 cases read the field delayTime, not the
                     // _delayTime parameter.
-                    tempInteval = delayTime * 50;
+                    tempInterval = delayTime * 50;
                     break;
                 case "rainbow_3":
                     // Only delays of 0, 3 and 4 set an interval here; any other value keeps the
@@ -407,15 +407,15 @@ namespace DalriLio.Animation
                     // ms.
                     if (delayTime == 0)
                     {
-                        tempInteval = 0;
+                        tempInterval = 0;
                     }
                     else if (delayTime == 4)
                     {
-                        tempInteval = delayTime * 4;
+                        tempInterval = delayTime * 4;
                     }
                     else if (delayTime == 3)
                     {
-                        tempInteval = delayTime * 2;
+                        tempInterval = delayTime * 2;
                     }
                     break;
                 case "slide":
@@ -432,7 +432,7 @@ namespace DalriLio.Animation
                     else
                     {
                         // Each delay step adds 6 ms between slots, so _delayTime 4 gives 24 ms.
-                        tempInteval = _delayTime * (6);
+                        tempInterval = _delayTime * (6);
                     }
                     break;
                 case "ecg"://Rhythm
@@ -440,11 +440,11 @@ namespace DalriLio.Animation
                     // interval.
                     if (_delayTime == 2)
                     {
-                        tempInteval = 0;
+                        tempInterval = 0;
                     }
                     else
                     {
-                        tempInteval = _delayTime * (5);
+                        tempInterval = _delayTime * (5);
                     }
                     // Each slot is filled with the colour_table row for its own round index:
                     // entries 0, 1 and 2 of the row are red, green and blue. Each entry has to fit
@@ -483,7 +483,7 @@ namespace DalriLio.Animation
                         // speedValue 100 this gives 3*10 + (120-100)*10 = 230 ms. The (120 -
                         // speedValue) term turns negative for speeds above 120, so speedValue is
                         // expected to be 120 or less.
-                        tempInteval = (_delayTime) * 10 + (120 - speedValue) * 10;
+                        tempInterval = (_delayTime) * 10 + (120 - speedValue) * 10;
                         aStoryboard[3].Begin();
                         // Slot 4 has already started, so the tick sequence picks up at index 1
                         // (slot 3). This keeps the tick from starting slot 4 a second time.
@@ -505,13 +505,13 @@ namespace DalriLio.Animation
                         // on with slot 3 rather than restarting slot 4.
                         startCount = 1;
                         aStoryboard[3].Begin();
-                        tempInteval = (_delayTime) * 10 + (120 - speedValue) * 10;
+                        tempInterval = (_delayTime) * 10 + (120 - speedValue) * 10;
                     }
                     break;
             }
 
-            // Interval is built in milliseconds from tempInteval, which must not be negative.
-            _timerAnimax.Interval = new System.TimeSpan(0, 0, 0, 0, tempInteval);
+            // Interval is built in milliseconds from tempInterval, which must not be negative.
+            _timerAnimax.Interval = new System.TimeSpan(0, 0, 0, 0, tempInterval);
             _timerAnimax.Start();
         }
         private void _timerAnimax_Tick(object sender, EventArgs e)
