@@ -33,7 +33,7 @@ namespace DalriLio
             this.Loaded -= this.UserControl_Loaded;
             // The ring bounds are derived from the image width. At 180 the radius is 90, the inner
             // bound is (60.3)^2 truncated to 3636 and the outer bound is 8100.
-            CircleRadius = (double)this.Image_ColorPalette.Width / 2;
+            CircleRadius = this.Image_ColorPalette.Width / 2;
             Area_InSideCircle = (int)(CircleRadius * 0.67 * (CircleRadius * 0.67));
             Area_OutSideCircle = CircleRadius * CircleRadius;
             ParseBrightness(this.Image_ColorPalette.IsEnabled);
@@ -573,15 +573,15 @@ namespace DalriLio
             LinearGradientBrush_Brush.GradientStops.Clear();
             if (In_IsEnable)
             {
-                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(((byte)(255)), ((byte)(255)), ((byte)(255)), ((byte)(255))), 0D));
-                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(((byte)(255)), Array_BaseColorValue[0], Array_BaseColorValue[1], Array_BaseColorValue[2]), 0.5D));
-                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(((byte)(255)), ((byte)(0)), ((byte)(0)), ((byte)(0))), 1D));
+                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(255, 255, 255, 255), 0D));
+                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(255, Array_BaseColorValue[0], Array_BaseColorValue[1], Array_BaseColorValue[2]), 0.5D));
+                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(255, 0, 0, 0), 1D));
             }
             else
             {
-                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(((byte)(60)), ((byte)(255)), ((byte)(255)), ((byte)(255))), 0D));
-                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(((byte)(60)), Array_BaseColorValue[0], Array_BaseColorValue[1], Array_BaseColorValue[2]), 0.5D));
-                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(((byte)(60)), ((byte)(0)), ((byte)(0)), ((byte)(0))), 1D));
+                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(60, 255, 255, 255), 0D));
+                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(60, Array_BaseColorValue[0], Array_BaseColorValue[1], Array_BaseColorValue[2]), 0.5D));
+                LinearGradientBrush_Brush.GradientStops.Add(new System.Windows.Media.GradientStop(System.Windows.Media.Color.FromArgb(60, 0, 0, 0), 1D));
             }
             Rectangle_Brightness.Fill = LinearGradientBrush_Brush;
         }

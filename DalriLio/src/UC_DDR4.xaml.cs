@@ -1754,9 +1754,9 @@ namespace DalriLio
 
                         // One-color preview uses only the first color array; the other four stay
                         // zero.
-                        bColor_0[0] = (byte)ColorPalette.GetCurrentRGB[0];
-                        bColor_0[1] = (byte)ColorPalette.GetCurrentRGB[1];
-                        bColor_0[2] = (byte)ColorPalette.GetCurrentRGB[2];
+                        bColor_0[0] = ColorPalette.GetCurrentRGB[0];
+                        bColor_0[1] = ColorPalette.GetCurrentRGB[1];
+                        bColor_0[2] = ColorPalette.GetCurrentRGB[2];
 
                         Panel_DRAM_Fury.SetStyleEffect(sMode, sOption, bColor_0, bColor_1, bColor_2, bColor_3, bColor_4, speed_Ani, brightnessAnima);
                     }
@@ -1807,9 +1807,9 @@ namespace DalriLio
                         byte[] bColor_0 = new byte[3]; byte[] bColor_1 = new byte[3];
                         byte[] bColor_2 = new byte[3]; byte[] bColor_3 = new byte[3]; byte[] bColor_4 = new byte[3];
 
-                        bColor_0[0] = (byte)ColorPalette.GetCurrentRGB[0];
-                        bColor_0[1] = (byte)ColorPalette.GetCurrentRGB[1];
-                        bColor_0[2] = (byte)ColorPalette.GetCurrentRGB[2];
+                        bColor_0[0] = ColorPalette.GetCurrentRGB[0];
+                        bColor_0[1] = ColorPalette.GetCurrentRGB[1];
+                        bColor_0[2] = ColorPalette.GetCurrentRGB[2];
 
                         Panel_DRAM_Beast.SetStyleEffect(sMode, sOption, bColor_0, bColor_1, bColor_2, bColor_3, bColor_4, speed_Ani, brightnessAnima);
                     }
@@ -1860,9 +1860,9 @@ namespace DalriLio
                         byte[] bColor_0 = new byte[3]; byte[] bColor_1 = new byte[3];
                         byte[] bColor_2 = new byte[3]; byte[] bColor_3 = new byte[3]; byte[] bColor_4 = new byte[3];
 
-                        bColor_0[0] = (byte)ColorPalette.GetCurrentRGB[0];
-                        bColor_0[1] = (byte)ColorPalette.GetCurrentRGB[1];
-                        bColor_0[2] = (byte)ColorPalette.GetCurrentRGB[2];
+                        bColor_0[0] = ColorPalette.GetCurrentRGB[0];
+                        bColor_0[1] = ColorPalette.GetCurrentRGB[1];
+                        bColor_0[2] = ColorPalette.GetCurrentRGB[2];
 
                         Panel_DRAM_Predator.SetStyleEffect(sMode, sOption, bColor_0, bColor_1, bColor_2, bColor_3, bColor_4, speed_Ani, brightnessAnima);
                     }
@@ -1913,9 +1913,9 @@ namespace DalriLio
                         byte[] bColor_0 = new byte[3]; byte[] bColor_1 = new byte[3];
                         byte[] bColor_2 = new byte[3]; byte[] bColor_3 = new byte[3]; byte[] bColor_4 = new byte[3];
 
-                        bColor_0[0] = (byte)ColorPalette.GetCurrentRGB[0];
-                        bColor_0[1] = (byte)ColorPalette.GetCurrentRGB[1];
-                        bColor_0[2] = (byte)ColorPalette.GetCurrentRGB[2];
+                        bColor_0[0] = ColorPalette.GetCurrentRGB[0];
+                        bColor_0[1] = ColorPalette.GetCurrentRGB[1];
+                        bColor_0[2] = ColorPalette.GetCurrentRGB[2];
 
                         Panel_DRAM_Renegade.SetStyleEffect(sMode, sOption, bColor_0, bColor_1, bColor_2, bColor_3, bColor_4, speed_Ani, brightnessAnima);
                     }
@@ -2149,9 +2149,9 @@ namespace DalriLio
         private void MultiColors_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             ((Path)sender).Fill = new SolidColorBrush(System.Windows.Media.Color.FromRgb(
-                (byte)ColorPalette.GetCurrentRGB[0],
-                (byte)ColorPalette.GetCurrentRGB[1],
-                (byte)ColorPalette.GetCurrentRGB[2]));
+                ColorPalette.GetCurrentRGB[0],
+                ColorPalette.GetCurrentRGB[1],
+                ColorPalette.GetCurrentRGB[2]));
 
             string[] sArray = ((Path)sender).Name.Split('_');
             if (sArray.Length >= 3)
@@ -2210,9 +2210,9 @@ namespace DalriLio
                 {
                     ColorPalette.Ellipse_CurrentColor.Fill =
                         new SolidColorBrush(System.Windows.Media.Color.FromRgb(
-                            (byte)ColorPalette.GetCurrentRGB[0],
-                            (byte)ColorPalette.GetCurrentRGB[1],
-                            (byte)ColorPalette.GetCurrentRGB[2]));
+                            ColorPalette.GetCurrentRGB[0],
+                            ColorPalette.GetCurrentRGB[1],
+                            ColorPalette.GetCurrentRGB[2]));
                 }
             }
         }
@@ -2936,11 +2936,11 @@ namespace DalriLio
                 for (i = 0; i < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i++)
                 {
                     List<List<int>> bTemp = new List<List<int>> {
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] }
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] }
                     };
 
                     _DRAM_colors.Add(
@@ -3030,11 +3030,11 @@ namespace DalriLio
                 for (i = 0; i < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i++)
                 {
                     List<List<int>> bTemp = new List<List<int>> {
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                        new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] }
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                        new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] }
                     };
 
                     string slotIndex = "slot_";
@@ -3332,11 +3332,11 @@ namespace DalriLio
                 // 1.75.
                 if (speedValue == 100)
                 {
-                    speed_Ani = Math.Pow(Convert.ToDouble(speedValue) / (double)68, 4);
+                    speed_Ani = Math.Pow(Convert.ToDouble(speedValue) / 68, 4);
                 }
                 else
                 {
-                    speed_Ani = Math.Pow(Convert.ToDouble(speedValue) / (double)68, 2);
+                    speed_Ani = Math.Pow(Convert.ToDouble(speedValue) / 68, 2);
                 }
 
                 // The second pass tests the speed_Ani from the first pass, so the order of these
@@ -3351,7 +3351,7 @@ namespace DalriLio
                     {
                         // From 39 up, linear against 68. For example, 50 gives ≈ 0.735 instead of
                         // the squared 0.54.
-                        speed_Ani = (double)speedValue / (double)68;
+                        speed_Ani = (double)speedValue / 68;
                     }
                     else
                     {
@@ -3366,13 +3366,13 @@ namespace DalriLio
                 if (speedValue >= 55)
                 {
                     // Cubic from 55. For example, 55 gives ≈ 0.53 and 100 gives ≈ 3.18.
-                    speed_Ani = Math.Pow(Convert.ToDouble(speedValue) / (double)68, 3);
+                    speed_Ani = Math.Pow(Convert.ToDouble(speedValue) / 68, 3);
                 }
                 else if (speedValue >= 17)
                 {
                     // Linear 17–54, offset by -0.05. For example, 54 gives ≈ 0.744 and 17 gives
                     // 0.2.
-                    speed_Ani = (double)speedValue / (double)68 - 0.05;
+                    speed_Ani = (double)speedValue / 68 - 0.05;
                 }
                 else
                 {
@@ -3488,11 +3488,11 @@ namespace DalriLio
                     for (i = 0; i < DataCenter._MainWindow._DRAMInfoRootObj.root.dram.Count; i++)
                     {
                         List<List<int>> bTemp = new List<List<int>> {
-                            new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                            new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                            new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                            new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] },
-                            new List<int>{ (int)ColorPalette.GetCurrentRGB[0], (int)ColorPalette.GetCurrentRGB[1], (int)ColorPalette.GetCurrentRGB[2] }
+                            new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                            new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                            new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                            new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] },
+                            new List<int>{ ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2] }
                         };
 
                         _DRAM_colors.Add(

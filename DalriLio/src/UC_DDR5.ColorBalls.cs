@@ -53,7 +53,7 @@ namespace DalriLio
                     this.target_index_ColorSequence_ball = Convert.ToInt32(this.tempColorBall.Tag.ToString());
                     // The pop-up sits 71 px to the right per ball from a 1347 px base, e.g. ball 2
                     // -> left margin 1489.
-                    this.gr_ColorSequence_PopUp.Margin = new Thickness((double)(this.target_index_ColorSequence_ball * 71 + 1341 + 6), 0.0, 0.0, 0.0);
+                    this.gr_ColorSequence_PopUp.Margin = new Thickness(this.target_index_ColorSequence_ball * 71 + 1341 + 6, 0.0, 0.0, 0.0);
                     this.gr_ColorSequence_PopUp.Visibility = Visibility.Visible;
                     this.bt_ColorSequence_StrawColor.Visibility = Visibility.Visible;
                     this.bt_ColorSequence_Off.Visibility = Visibility.Visible;
@@ -67,7 +67,7 @@ namespace DalriLio
                 if (int.Parse(this.tempColorBall.Tag.ToString()) == this.number_colorsValue)
                 {
                     this.target_index_ColorSequence_ball = Convert.ToInt32(this.tempColorBall.Tag.ToString());
-                    this.gr_ColorSequence_PopUp.Margin = new Thickness((double)(this.target_index_ColorSequence_ball * 71 + 1341 + 6), 0.0, 0.0, 0.0);
+                    this.gr_ColorSequence_PopUp.Margin = new Thickness(this.target_index_ColorSequence_ball * 71 + 1341 + 6, 0.0, 0.0, 0.0);
                     this.gr_ColorSequence_PopUp.Visibility = Visibility.Visible;
                     this.bt_ColorSequence_StrawColor.Visibility = Visibility.Visible;
                     this.bt_ColorSequence_StrawColor.Visibility = Visibility.Collapsed;

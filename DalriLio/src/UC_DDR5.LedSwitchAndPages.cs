@@ -45,12 +45,12 @@ namespace DalriLio
                 // 11 to 49 the value is speed/100 (40 gives 0.4), and 10 or less gives 0.25.
                 if (speedValue >= 50)
                 {
-                    speed_Ani = (((double)speedValue) / 100.0) - 0.1;
+                    speed_Ani = (speedValue / 100.0) - 0.1;
                 }
 
                 else if (speedValue > 10)
                 {
-                    speed_Ani = ((double)speedValue) / 100.0;
+                    speed_Ani = speedValue / 100.0;
                 }
 
                 else if (speedValue <= 10)
@@ -66,7 +66,7 @@ namespace DalriLio
                 {
                     // For rainbow_2, above 30 the factor is speed/100 × 1.2 + 1.2: 60 gives 1.92,
                     // 100 gives 2.4. At 30 it is exactly 1.0.
-                    speed_Ani = (((double)speedValue) / 100.0) * 1.2 + 1.2;
+                    speed_Ani = (speedValue / 100.0) * 1.2 + 1.2;
                 }
 
                 else if (speedValue == 30)
@@ -99,7 +99,7 @@ namespace DalriLio
 
                 else if (speedValue > 80)
                 {
-                    speed_Ani = 1 + ((double)speedValue / 100.0) * 0.5;
+                    speed_Ani = 1 + (speedValue / 100.0) * 0.5;
                 }
 
                 else if (speedValue < 80 && speedValue > 40)
@@ -229,17 +229,17 @@ namespace DalriLio
                 else if (speedValue == 90)
                 {
                     // Comet at 90 gives 1 + 0.9 × 0.35 = 1.315. At 80 the next branch gives 0.77.
-                    speed_Ani = 1 + ((double)speedValue / 100.0) * 0.35;
+                    speed_Ani = 1 + (speedValue / 100.0) * 0.35;
                 }
                 else if (speedValue == 80)
                 {
-                    speed_Ani = ((double)speedValue / 100.0) - 0.03;
+                    speed_Ani = (speedValue / 100.0) - 0.03;
                 }
                 else if (speedValue > 50)
                 {
                     // Comet from 51 to 79 uses speed/100 − 0.17, so 70 gives 0.53 and 60 gives
                     // 0.43.
-                    speed_Ani = ((double)speedValue / 100.0) - 0.17;
+                    speed_Ani = (speedValue / 100.0) - 0.17;
                 }
                 else if (speedValue == 50)
                 {
@@ -780,7 +780,7 @@ namespace DalriLio
         {
             if(brightnessValue > 30)
             {
-                brightness_Ani = ((double)brightnessValue / 100.0);
+                brightness_Ani = (brightnessValue / 100.0);
             }
             else if(brightnessValue > 3)
             {

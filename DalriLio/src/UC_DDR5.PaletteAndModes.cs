@@ -44,9 +44,9 @@ namespace DalriLio
                     this.color_tableValue.RemoveAt(int.Parse(this.tempColorBall.Tag.ToString()));
                     this.color_tableValue.Insert(int.Parse(this.tempColorBall.Tag.ToString()), tempList);
                 }
-                this.tempColorBall.Background = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)ColorPalette.GetCurrentRGB[0],
-                                                                                                        (byte)ColorPalette.GetCurrentRGB[1],
-                                                                                                        (byte)ColorPalette.GetCurrentRGB[2]));
+                this.tempColorBall.Background = new SolidColorBrush(System.Windows.Media.Color.FromRgb(ColorPalette.GetCurrentRGB[0],
+                                                                                                        ColorPalette.GetCurrentRGB[1],
+                                                                                                        ColorPalette.GetCurrentRGB[2]));
             }
             else if (this.tempBGBall != null)
             {
@@ -59,13 +59,13 @@ namespace DalriLio
                 this.background_colorValue.Clear();
                 // The background is rebuilt as a fresh three-item list; each channel is cast to
                 // byte first, so values above 255 wrap rather than clamp.
-                this.background_colorValue = new List<int>() { (byte)ColorPalette.GetCurrentRGB[0],
-                                                                (byte)ColorPalette.GetCurrentRGB[1],
-                                                                (byte)ColorPalette.GetCurrentRGB[2]};
+                this.background_colorValue = new List<int>() { ColorPalette.GetCurrentRGB[0],
+                                                                ColorPalette.GetCurrentRGB[1],
+                                                                ColorPalette.GetCurrentRGB[2]};
 
-                this.tempBGBall.Background = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)ColorPalette.GetCurrentRGB[0],
-                                                                                                        (byte)ColorPalette.GetCurrentRGB[1],
-                                                                                                        (byte)ColorPalette.GetCurrentRGB[2]));
+                this.tempBGBall.Background = new SolidColorBrush(System.Windows.Media.Color.FromRgb(ColorPalette.GetCurrentRGB[0],
+                                                                                                        ColorPalette.GetCurrentRGB[1],
+                                                                                                        ColorPalette.GetCurrentRGB[2]));
             }
             else if (this.tempIndeBall != null)
             {
@@ -101,9 +101,9 @@ namespace DalriLio
                     this.color_independentList[current_independence].RemoveAt(current_independence_row);
                     this.color_independentList[current_independence].Insert(current_independence_row, tempList);
                 }
-                this.tempIndeBall.Background = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)ColorPalette.GetCurrentRGB[0],
-                                                                                                        (byte)ColorPalette.GetCurrentRGB[1],
-                                                                                                        (byte)ColorPalette.GetCurrentRGB[2]));
+                this.tempIndeBall.Background = new SolidColorBrush(System.Windows.Media.Color.FromRgb(ColorPalette.GetCurrentRGB[0],
+                                                                                                        ColorPalette.GetCurrentRGB[1],
+                                                                                                        ColorPalette.GetCurrentRGB[2]));
             }
             else if (this.tempFavBall != null)
             {
@@ -184,7 +184,7 @@ namespace DalriLio
             else if (state == true)
             {
                 ColorPalette.Canvas_Main.IsEnabled = true;
-                ColorPalette.Ellipse_CurrentColor.Fill = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)ColorPalette.GetCurrentRGB[0], (byte)ColorPalette.GetCurrentRGB[1], (byte)ColorPalette.GetCurrentRGB[2]));
+                ColorPalette.Ellipse_CurrentColor.Fill = new SolidColorBrush(System.Windows.Media.Color.FromRgb(ColorPalette.GetCurrentRGB[0], ColorPalette.GetCurrentRGB[1], ColorPalette.GetCurrentRGB[2]));
             }
         }
 

@@ -48,10 +48,9 @@ namespace DalriLio.Animation
             this.aStoryboard[1].Stop();
             // Mode is compared by exact, case-sensitive string. A value that matches no case falls
             // to default and only skips the repaint.
-            string mode = this.Mode;
-            if (mode != null)
+            if (this.Mode != null)
             {
-                switch (mode)
+                switch (this.Mode)
                 {
                     case "slide":
                         // Each color_table row is read as R, G, B at positions 0, 1 and 2, so

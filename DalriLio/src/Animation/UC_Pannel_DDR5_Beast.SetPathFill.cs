@@ -19,9 +19,8 @@ namespace DalriLio.Animation
         /// and nothing is returned. It sets properties on WPF shapes, so it must run on the thread
         /// that owns this control; a call from any other thread throws InvalidOperationException.
         /// </summary>
-        private void SetPathFill(string _mode, int _length, int _slot, List<List<int>> _color_table)
+        private void SetPathFill(string _mode, int _length, int _slot, List<List<int>> color_table)
         {
-            List<List<int>> color_table = _color_table;
             // The string comparison is ordinal and case-sensitive. Any mode other than exactly
             // "running", including null, leaves every shape untouched, so this check must stay
             // ahead of the length switch.

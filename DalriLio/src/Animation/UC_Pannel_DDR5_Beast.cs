@@ -18,9 +18,8 @@ namespace DalriLio.Animation
         /// counted from slot 1, show it. This method touches WPF elements, so it must run on the
         /// thread that owns them; WPF throws InvalidOperationException otherwise.
         /// </summary>
-        private void JudgementLengthSlotBG(string _mode, int _length, int _slotNum, List<List<int>> _color_table)
+        private void JudgementLengthSlotBG(string _mode, int _length, int _slotNum, List<List<int>> color_table)
         {
-            List<List<int>> color_table = _color_table;
             // Only the exact, case-sensitive string "running" does anything. Any other mode,
             // including null or "Running", leaves every segment as it was.
             if (_mode == "running") {

@@ -305,7 +305,7 @@ namespace DalriLio.Animation
                 // near-black color 0 makes the gray invisible.
                 case "all_off":
                     Static_one.Visibility = Visibility.Visible;
-                    Static_one.Fill = new SolidColorBrush(System.Windows.Media.Color.FromArgb(LEDValue0, Convert.ToByte(125), Convert.ToByte(125), Convert.ToByte(125)));
+                    Static_one.Fill = new SolidColorBrush(System.Windows.Media.Color.FromArgb(LEDValue0, 125, 125, 125));
                     break;
             }
             // all_off skips the lookup, so the slot still holds the storyboard from the previous
