@@ -1995,33 +1995,33 @@ namespace DalriLio
                 {
                     if (i == 0)
                     {
-                        bColor_0[0] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[0]));
-                        bColor_0[1] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[1]));
-                        bColor_0[2] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[2]));
+                        bColor_0[0] = Convert.ToByte(bTemp.ElementAt(i)[0]);
+                        bColor_0[1] = Convert.ToByte(bTemp.ElementAt(i)[1]);
+                        bColor_0[2] = Convert.ToByte(bTemp.ElementAt(i)[2]);
                     }
                     else if (i == 1)
                     {
-                        bColor_1[0] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[0]));
-                        bColor_1[1] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[1]));
-                        bColor_1[2] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[2]));
+                        bColor_1[0] = Convert.ToByte(bTemp.ElementAt(i)[0]);
+                        bColor_1[1] = Convert.ToByte(bTemp.ElementAt(i)[1]);
+                        bColor_1[2] = Convert.ToByte(bTemp.ElementAt(i)[2]);
                     }
                     else if (i == 2)
                     {
-                        bColor_2[0] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[0]));
-                        bColor_2[1] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[1]));
-                        bColor_2[2] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[2]));
+                        bColor_2[0] = Convert.ToByte(bTemp.ElementAt(i)[0]);
+                        bColor_2[1] = Convert.ToByte(bTemp.ElementAt(i)[1]);
+                        bColor_2[2] = Convert.ToByte(bTemp.ElementAt(i)[2]);
                     }
                     else if (i == 3)
                     {
-                        bColor_3[0] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[0]));
-                        bColor_3[1] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[1]));
-                        bColor_3[2] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[2]));
+                        bColor_3[0] = Convert.ToByte(bTemp.ElementAt(i)[0]);
+                        bColor_3[1] = Convert.ToByte(bTemp.ElementAt(i)[1]);
+                        bColor_3[2] = Convert.ToByte(bTemp.ElementAt(i)[2]);
                     }
                     else if (i == 4)
                     {
-                        bColor_4[0] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[0]));
-                        bColor_4[1] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[1]));
-                        bColor_4[2] = Convert.ToByte(Convert.ToByte(bTemp.ElementAt(i)[2]));
+                        bColor_4[0] = Convert.ToByte(bTemp.ElementAt(i)[0]);
+                        bColor_4[1] = Convert.ToByte(bTemp.ElementAt(i)[1]);
+                        bColor_4[2] = Convert.ToByte(bTemp.ElementAt(i)[2]);
                     }
                 }
             }
